@@ -1,0 +1,56 @@
+// Stand-in for the controls of the third-party skin library CRD.WinUI (namespace CRD.WinUI.Misc):
+// skinned subclasses of the WinForms controls of the same names, with the members the callers use.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CRD.WinUI.Misc
+{
+    /// <summary>A right-click menu; IsMarginColor says whether the image margin at its left is shaded.</summary>
+    public class ContextMenuStrip : System.Windows.Forms.ContextMenuStrip
+    {
+        private bool isMarginColor = true;
+
+        public ContextMenuStrip() { Renderer = new MarginRenderer(this); }
+
+        public ContextMenuStrip(IContainer container) : base(container) { Renderer = new MarginRenderer(this); }
+
+        [DefaultValue(true)]
+        public bool IsMarginColor
+        {
+            get { return isMarginColor; }
+            set { isMarginColor = value; Invalidate(); }
+        }
+
+        private class MarginRenderer : ToolStripProfessionalRenderer
+        {
+            private readonly ContextMenuStrip owner;
+
+            public MarginRenderer(ContextMenuStrip owner) { this.owner = owner; }
+
+            protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
+            {
+                if (owner.IsMarginColor)
+                    base.OnRenderImageMargin(e);
+                else
+                    using (Brush b = new SolidBrush(e.ToolStrip.BackColor))
+                        e.Graphics.FillRectangle(b, e.AffectedBounds);
+            }
+        }
+    }
+
+    /// <summary>A text box of the skin.</summary>
+    public class TextBox : System.Windows.Forms.TextBox
+    {
+    }
+
+    /// <summary>A label of the skin.</summary>
+    public class Label : System.Windows.Forms.Label
+    {
+    }
+
+    /// <summary>A vertical scroll bar of the skin.</summary>
+    public class CustomScrollbar : VScrollBar
+    {
+    }
+}
