@@ -28,13 +28,20 @@ namespace CRD.WinUI.Misc
 
             public MarginRenderer(ContextMenuStrip owner) { this.owner = owner; }
 
+            // Without margin colour the whole menu is one plain colour: the image margin gets no shade.
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                if (owner.IsMarginColor)
+                    base.OnRenderToolStripBackground(e);
+                else
+                    using (Brush b = new SolidBrush(ColorTable.ToolStripDropDownBackground))
+                        e.Graphics.FillRectangle(b, e.AffectedBounds);
+            }
+
             protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
             {
                 if (owner.IsMarginColor)
                     base.OnRenderImageMargin(e);
-                else
-                    using (Brush b = new SolidBrush(e.ToolStrip.BackColor))
-                        e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
         }
     }
