@@ -28,19 +28,22 @@ namespace TrackerStub
             "TIME ZONE,V=+8", "SDCARD,LOG=1,READ=0", "sms,link", "Ver,V1.0.7"
         };
 
-        private readonly string devicePath;
+        private readonly TrackerLine line;
         private readonly object sync = new object();
         private readonly List<string> records = new List<string>();
         private string password;
+        private readonly StringBuilder pending = new StringBuilder();
+        private DateTime lastByte;
+        private volatile bool closed;
         private volatile bool stopped;
         private Thread thread;
 
         /// <summary>What the tracker received and answered, one line each (Console.Out in tracker.exe).</summary>
         public TextWriter Log = TextWriter.Null;
 
-        public GpsTracker(string devicePath)
+        public GpsTracker(TrackerLine line)
         {
-            this.devicePath = devicePath;
+            this.line = line;
             Reset();
         }
 
@@ -71,85 +74,67 @@ namespace TrackerStub
             thread.Join(2000);
         }
 
-        // Each time the program opens its end of the line, the device end appears: one session each.
-        private void Run()
+        // Reads the line into pending; the loop below takes a command once the line is quiet.
+        private void Read()
         {
-            while (!stopped)
+            byte[] buffer = new byte[4096];
+            try
             {
-                if (!File.Exists(devicePath))
+                int n;
+                while ((n = line.Device.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    Thread.Sleep(20);
-                    continue;
-                }
-                try
-                {
-                    using (FileStream line = new FileStream(devicePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+                    lock (pending)
                     {
-                        Session(line);
+                        pending.Append(Encoding.ASCII.GetString(buffer, 0, n));
+                        lastByte = DateTime.Now;
                     }
-                }
-                catch (IOException)
-                {
-                    // The program closed its end.
-                }
-                catch (UnauthorizedAccessException)
-                {
                 }
             }
+            catch (IOException)
+            {
+            }
+            closed = true;
         }
 
-        private void Session(FileStream line)
+        private void Run()
         {
-            StringBuilder pending = new StringBuilder();
-            DateTime lastByte = DateTime.Now;
+            new Thread(Read) { IsBackground = true, Name = "tracker line" }.Start();
             DateTime lastSent = DateTime.MinValue;
-            bool closed = false;
-            Thread reader = new Thread(() =>
+            try
             {
-                byte[] buffer = new byte[4096];
-                try
+                while (!closed && !stopped)
                 {
-                    int n;
-                    while ((n = line.Read(buffer, 0, buffer.Length)) > 0)
+                    Thread.Sleep(10);
+                    string command = null;
+                    bool quiet;
+                    lock (pending)
                     {
-                        lock (pending)
+                        quiet = pending.Length == 0;
+                        if (!quiet && (DateTime.Now - lastByte).TotalMilliseconds >= 150)
                         {
-                            pending.Append(Encoding.ASCII.GetString(buffer, 0, n));
-                            lastByte = DateTime.Now;
+                            command = pending.ToString();
+                            pending.Length = 0;
                         }
                     }
-                }
-                catch (Exception)
-                {
-                }
-                closed = true;
-            }) { IsBackground = true };
-            reader.Start();
-            while (!closed && !stopped)
-            {
-                Thread.Sleep(10);
-                string command = null;
-                lock (pending)
-                {
-                    if (pending.Length > 0 && (DateTime.Now - lastByte).TotalMilliseconds >= 150)
+                    string reply = command == null ? null : Answer(command);
+                    if (command != null)
                     {
-                        command = pending.ToString();
-                        pending.Length = 0;
+                        Log.WriteLine("<- " + command);
+                        Log.WriteLine("-> " + (reply ?? "(no answer)"));
+                    }
+                    if (reply != null || (quiet && (DateTime.Now - lastSent).TotalMilliseconds >= 300))
+                    {
+                        line.DropUnread();
+                        byte[] bytes = Encoding.ASCII.GetBytes((reply ?? "AT+CREG?") + "\r");
+                        line.Device.Write(bytes, 0, bytes.Length);
+                        line.Device.Flush();
+                        lastSent = DateTime.Now;
                     }
                 }
-                string reply = command == null ? null : Answer(command);
-                if (command != null)
-                {
-                    Log.WriteLine("<- " + command);
-                    Log.WriteLine("-> " + (reply ?? "(no answer)"));
-                }
-                if (reply != null || (pending.Length == 0 && (DateTime.Now - lastSent).TotalMilliseconds >= 300))
-                {
-                    byte[] bytes = Encoding.ASCII.GetBytes((reply ?? "AT+CREG?") + "\r");
-                    line.Write(bytes, 0, bytes.Length);
-                    line.Flush();
-                    lastSent = DateTime.Now;
-                }
+            }
+            catch (IOException)
+            {
+                // The line is gone.
             }
         }
 

@@ -16,7 +16,7 @@ namespace TrackerStub
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; end.Set(); };
             using (TrackerLine line = new TrackerLine(port))
             {
-                GpsTracker tracker = new GpsTracker(line.DevicePath);
+                GpsTracker tracker = new GpsTracker(line);
                 tracker.Log = Console.Out;
                 tracker.Start();
                 Console.WriteLine("tracker stand-in on " + port + ", password " + tracker.Password + "; Ctrl+C ends it");

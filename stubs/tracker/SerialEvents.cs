@@ -18,7 +18,8 @@ namespace TrackerStub
         public static void Run()
         {
             Thread.CurrentThread.IsBackground = true;
-            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new Type[] { typeof(SerialDataReceivedEventArgs) }, null);
             ConstructorInfo eventArgs = typeof(SerialDataReceivedEventArgs).GetConstructor(
                 BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(SerialData) }, null);
             while (true)

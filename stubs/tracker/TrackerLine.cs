@@ -7,74 +7,66 @@ using System.Threading;
 namespace TrackerStub
 {
     /// <summary>
-    /// Stand-in for the serial cable: a socat pty pair. Its program end is a link named like a
-    /// port that Mono's SerialPort.GetPortNames lists (e.g. /dev/ttyUSB0); its device end (DevicePath)
-    /// appears once the program opens its end, as a device powered from the cable would, and both go
-    /// when the program closes it. A new pair is made each time, until Dispose.
+    /// Stand-in for the serial cable: a socat pty pair. Its program end is a link named like a port
+    /// that Mono's SerialPort.GetPortNames lists (e.g. /dev/ttyUSB0); Device is the tracker's end.
+    /// The line also holds the program end open, so that the pair lasts while the program opens
+    /// and closes its port, and drops what nobody read there (see DropUnread).
     /// </summary>
     public class TrackerLine : IDisposable
     {
         public readonly string PortName;
-        public readonly string DevicePath;
-        private readonly object sync = new object();
-        private volatile bool closed;
-        private Process socat;
-        private Thread keeper;
+        public readonly FileStream Device;
+        private readonly FileStream port;
+        private readonly Process socat;
 
         [DllImport("libc")]
         private static extern int kill(int pid, int signal);
 
+        [DllImport("libc")]
+        private static extern int ioctl(int fd, ulong request, out int count);
+
+        [DllImport("libc")]
+        private static extern int tcflush(int fd, int queue);
+
         public TrackerLine(string portName)
         {
             PortName = portName;
-            DevicePath = Path.Combine(Path.GetTempPath(), "tracker-" + Path.GetFileName(portName));
-            keeper = new Thread(Keep) { IsBackground = true, Name = "socat" };
-            keeper.Start();
-            for (int i = 0; i < 100 && !File.Exists(PortName); i++)
+            string devicePath = Path.Combine(Path.GetTempPath(), "tracker-" + Path.GetFileName(portName));
+            ProcessStartInfo start = new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + portName + " pty,raw,echo=0,link=" + devicePath);
+            start.UseShellExecute = false;
+            socat = Process.Start(start);
+            for (int i = 0; i < 100 && !(File.Exists(portName) && File.Exists(devicePath)); i++)
             {
                 Thread.Sleep(50);
             }
+            port = new FileStream(portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            Device = new FileStream(devicePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
         }
 
-        private void Keep()
+        /// <summary>
+        /// Drops the bytes that wait at the program end since the last call: when nobody has the
+        /// port open (or reads it) they would pile up until the pty is full and the line stalls.
+        /// </summary>
+        public void DropUnread()
         {
-            while (!closed)
+            int count;
+            int fd = (int)port.SafeFileHandle.DangerousGetHandle();
+            if (ioctl(fd, 0x541B, out count) == 0 && count > 0) // FIONREAD
             {
-                ProcessStartInfo start = new ProcessStartInfo("socat",
-                    "pty,raw,echo=0,wait-slave,link=" + PortName + " pty,raw,echo=0,link=" + DevicePath);
-                start.UseShellExecute = false;
-                start.RedirectStandardError = true;
-                Process process;
-                lock (sync)
-                {
-                    if (closed)
-                    {
-                        return;
-                    }
-                    process = socat = Process.Start(start);
-                }
-                string errors = process.StandardError.ReadToEnd();
-                process.WaitForExit();
-                if (process.ExitCode != 0 && !closed)
-                {
-                    Console.Error.WriteLine("socat: " + errors);
-                    Thread.Sleep(1000);
-                }
+                tcflush(fd, 0); // TCIFLUSH
             }
         }
 
         public void Dispose()
         {
-            lock (sync)
+            if (!socat.HasExited)
             {
-                closed = true;
-                if (socat != null && !socat.HasExited)
-                {
-                    kill(socat.Id, 15);
-                    socat.WaitForExit(2000);
-                }
+                kill(socat.Id, 15);
+                socat.WaitForExit(2000);
             }
-            keeper.Join(2000);
+            port.Dispose();
+            Device.Dispose();
         }
     }
 }
