@@ -27,8 +27,8 @@ namespace CRD.WinUI.Forms
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             SetStyle(ControlStyles.ResizeRedraw, true);
-            pnlBackGroup = new Panel { Name = "pnlBackGroup", BackgroundImageLayout = ImageLayout.Stretch };
-            ptbBottomMiddle = new PictureBox { Name = "ptbBottomMiddle", BackgroundImageLayout = ImageLayout.Stretch };
+            pnlBackGroup = new Panel { Name = "pnlBackGroup" };
+            ptbBottomMiddle = new PictureBox { Name = "ptbBottomMiddle" };
             ptbBottomLeft = new PictureBox { Name = "ptbBottomLeft", Width = CornerWidth };
             ptbBottomRight = new PictureBox { Name = "ptbBottomRight", Width = CornerWidth };
             Controls.Add(ptbBottomLeft);
