@@ -68,7 +68,7 @@ namespace Arm7
             {
                 if (file.EndsWith(".ini"))
                 {
-                    string subfile = file.Substring(file.LastIndexOf("\\") + 1, file.LastIndexOf(".ini") - file.LastIndexOf("\\") - 1);
+                    string subfile = Path.GetFileNameWithoutExtension(file);  // Mono gives '/' separators
                     cmbLanguage.Items.Add(subfile);
                 }
             }

@@ -189,6 +189,7 @@ namespace Arm7
             AnchorGroupForm();
 
             // Opens the form on the GPS tab; this also sets group_applay_index to 2.
+            this.groupBoxArm2.Visible = false;  // Mono already counts the boxes visible during Load
             this.rbomnubtnGPS_Click(sender, e);
 
             cmbshakeL.Items.Clear();
