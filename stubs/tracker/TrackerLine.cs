@@ -10,7 +10,8 @@ namespace TrackerStub
     /// Stand-in for the serial cable: a socat pty pair. Its program end is a link named like a port
     /// that Mono's SerialPort.GetPortNames lists (e.g. /dev/ttyUSB0); Device is the tracker's end.
     /// The line also holds the program end open, so that the pair lasts while the program opens
-    /// and closes its port, and drops what nobody read there (see DropUnread).
+    /// and closes its port, and drops what nobody read there (see DropUnread). socat ends 30 s after
+    /// the line fell silent (the tracker talks every 0.3 s), also when the tracker was killed.
     /// </summary>
     public class TrackerLine : IDisposable
     {
@@ -33,7 +34,7 @@ namespace TrackerStub
             PortName = portName;
             string devicePath = Path.Combine(Path.GetTempPath(), "tracker-" + Path.GetFileName(portName));
             ProcessStartInfo start = new ProcessStartInfo("socat",
-                "pty,raw,echo=0,link=" + portName + " pty,raw,echo=0,link=" + devicePath);
+                "-T 30 pty,raw,echo=0,link=" + portName + " pty,raw,echo=0,link=" + devicePath);
             start.UseShellExecute = false;
             socat = Process.Start(start);
             for (int i = 0; i < 100 && !(File.Exists(portName) && File.Exists(devicePath)); i++)
