@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+
+namespace ControlExs
+{
+    /// <summary>The radio button of the forms' style.</summary>
+    public class QQRadioButton : RadioButton
+    {
+    }
+
+    /// <summary>The check box of the forms' style.</summary>
+    public class QQCheckBox : CheckBox
+    {
+    }
+
+    /// <summary>The tab control of the main window and the help pages.</summary>
+    public class TabControlEx : TabControl
+    {
+    }
+
+    /// <summary>The panel of the forms' style.</summary>
+    public class PanelEx : Panel
+    {
+    }
+
+    /// <summary>The icon of a message box (ELTEDEX.MessageBox.MyMessageBox).</summary>
+    public enum QQMessageBoxIcon
+    {
+        OK,
+        Error,
+        Warning,
+        Information,
+        Question,
+        Hand,
+        Success
+    }
+
+    /// <summary>The buttons of a message box (ELTEDEX.MessageBox.MyMessageBox).</summary>
+    public enum QQMessageBoxButtons
+    {
+        OK,
+        OKCancel
+    }
+}
