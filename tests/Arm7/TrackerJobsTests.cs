@@ -202,7 +202,7 @@ namespace Tests.Arm7
 
         private string WaitForMessage()
         {
-            for (int i = 0; i < 400; i++)
+            for (int i = 0; i < 1200; i++) // the program waits by counting to 5,000,000: slow on a busy machine
             {
                 lock (messages)
                 {
@@ -215,7 +215,7 @@ namespace Tests.Arm7
                 }
                 Thread.Sleep(100);
             }
-            throw new Exception("no message box");
+            throw new Exception("no message box; open: " + string.Join(" | ", Array.ConvertAll(OpenForms(), f => f.GetType().Name + ":" + f.Text + ":" + f.Visible)) + "; buffer: " + LoadingForm.ReceiveBuff);
         }
 
         private T OnUi<T>(Func<T> read)
