@@ -62,7 +62,7 @@ void input_log(const char *fmt, ...)
 static void hex(char *out, const unsigned char *buf, int len)
 {
     out[0] = 0;
-    for (int i = 0; i < len; i++) sprintf(out + 3 * i, i ? " %02X" : "%02X", buf[i]);
+    for (int i = 0; i < len; i++) out += sprintf(out, i ? " %02X" : "%02X", buf[i]);
 }
 
 void sim_path(const struct sim_identity *id, char *out, int size)
@@ -263,8 +263,8 @@ static void command(char *line)
         memcpy(f, m.button[n], 6);
         nsteps = m.macro_len[n];
         memcpy(steps, m.macro[n], sizeof steps);
-        if ((f[0] >> 4) == 2 && f[1] == 0xFA && m.active) report(4, n, 0);
-        else if ((f[0] >> 4) == 2 && f[1] == 0xFB && m.active) report(8, n, 0);
+        if ((f[0] >> 4) == 2 && f[1] == 0xFA) report(4, n, 0);
+        else if ((f[0] >> 4) == 2 && f[1] == 0xFB) report(8, n, 0);
         else hw = 1;
     } else if (!strcmp(word, "wheel")) {
         int up = !strcmp(arg, "up");
@@ -287,11 +287,23 @@ static void command(char *line)
     }
 }
 
-static void *fifo_thread(void *unused)
+static const char *fifo_path(void)
 {
     const char *path = getenv("WIN32_MOUSE_FIFO");
-    if (!path || !*path) path = "/tmp/win32-mouse.fifo";
-    mkfifo(path, 0666);
+    return path && *path ? path : "/tmp/win32-mouse.fifo";
+}
+
+/* made before anyone can write to it, so a writer never creates a plain file in its place */
+static void make_fifo(void)
+{
+    struct stat st;
+    if (stat(fifo_path(), &st) == 0 && !S_ISFIFO(st.st_mode)) unlink(fifo_path());
+    mkfifo(fifo_path(), 0666);
+}
+
+static void *fifo_thread(void *unused)
+{
+    const char *path = fifo_path();
     int fd = open(path, O_RDWR); /* also a writer, so the FIFO never reads end-of-file */
     if (fd < 0) { sim_log("cannot open the control FIFO %s: %s", path, strerror(errno)); return NULL; }
     sim_log("listening on %s", path);
@@ -324,6 +336,7 @@ static void init(void)
         m.button[2][2] = 0x10; m.button[3][2] = 0x08; /* G1 back, G2 forward */
         const char *plugged = getenv("WIN32_MOUSE_UNPLUGGED");
         if (!(plugged && *plugged == '1')) sim_present = &mouse_identity;
+        make_fifo();
         pthread_t t;
         pthread_create(&t, NULL, fifo_thread, NULL);
         pthread_detach(t);
