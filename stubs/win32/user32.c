@@ -345,7 +345,7 @@ void mouse_event(int flags, int dx, int dy, int data, int extra)
     if (flags & 0x0001) { /* MOVE */
         if (flags & 0x8000) {
             Screen *s = DefaultScreenOfDisplay(dpy);
-            XTestFakeMotionEvent(dpy, DefaultScreen(dpy), dx * WidthOfScreen(s) / 65536, dy * HeightOfScreen(s) / 65536, 0);
+            XTestFakeMotionEvent(dpy, DefaultScreen(dpy), (dx * WidthOfScreen(s) + 32768) / 65536, (dy * HeightOfScreen(s) + 32768) / 65536, 0);
         } else
             XTestFakeRelativeMotionEvent(dpy, dx, dy, 0);
     }
@@ -395,7 +395,7 @@ typedef struct { uint32_t vkCode, scanCode, flags, time; uintptr_t dwExtraInfo; 
 
 static pthread_mutex_t hook_lock = PTHREAD_MUTEX_INITIALIZER;
 static HOOKPROC hooks[16];
-static Display *record_dpy;
+static Display *record_dpy, *record_ctrl; /* the data connection; the control one also looks up keysyms */
 static int alt_down;
 
 static void record_event(XPointer unused, XRecordInterceptData *d)
@@ -403,7 +403,7 @@ static void record_event(XPointer unused, XRecordInterceptData *d)
     if (d->category == XRecordFromServer && d->data) {
         int type = d->data[0] & 0x7F, keycode = d->data[1];
         if (type == KeyPress || type == KeyRelease) {
-            KeySym ks = XkbKeycodeToKeysym(record_dpy, (KeyCode)keycode, 0, 0);
+            KeySym ks = XkbKeycodeToKeysym(record_ctrl, (KeyCode)keycode, 0, 0);
             unsigned int vk = keysym_vk(ks);
             int up = type == KeyRelease;
             int extended = ks == XK_Control_R || ks == XK_Alt_R || ks == XK_KP_Enter || ks == XK_KP_Divide ||
@@ -427,7 +427,7 @@ static void record_event(XPointer unused, XRecordInterceptData *d)
 
 static void *record_thread(void *unused)
 {
-    Display *ctrl = XOpenDisplay(NULL);
+    Display *ctrl = record_ctrl = XOpenDisplay(NULL);
     record_dpy = XOpenDisplay(NULL);
     if (!ctrl || !record_dpy) return NULL;
     XRecordClientSpec clients = XRecordAllClients;
