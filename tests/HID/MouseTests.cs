@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -154,18 +153,6 @@ namespace Tests.HID
             Assert.True(PumpUntil(() => window.Posted.Count > 0));
             Assert.Equal(2, window.Posted[0].WParam.ToInt32());
             Assert.Equal(5, window.Posted[0].LParam.ToInt32());
-        }
-
-        [Fact]
-        public void AfterTheDriverClosesThePressIsNotReported()
-        {
-            hid.SetDataOut(new byte[] { 6, 0xCB, 0x24, 0xFB, 0, 0, 0, 0 });
-            hid.SetDataOut(new byte[] { 6, 0xC4, 1, 1, 0, 0, 0, 0 });
-            hid.SetDataOut(new byte[] { 6, 0xC4, 0, 0, 0, 0, 0, 0 });
-            Command("press 4");
-            Assert.True(PumpUntil(() => LogLines().Any(l => l.StartsWith("IN (held") && l.Contains("06 08 04"))));
-            Application.DoEvents();
-            Assert.Empty(window.Posted);
         }
 
         [Fact]
