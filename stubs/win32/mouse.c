@@ -319,27 +319,28 @@ static void *fifo_thread(void *unused)
     return NULL;
 }
 
+/* the mouse as it comes from the factory, plugged in unless WIN32_MOUSE_UNPLUGGED=1 */
 static void init(void)
 {
-        const char *model = getenv("WIN32_MOUSE_MODEL");
-        m.model = model && *model ? atoi(model) : 1;
-        m.fw = 0x0107;
-        m.version10 = 11;
-        m.flags = 0x01;
-        unsigned char dpi[5] = {4, 6, 8, 0, 0};
-        memcpy(m.dpi, dpi, 5);
-        m.level = 1;
-        m.light = 1;
-        for (int i = 0; i < 4; i++) m.colors[i] = i + 1;
-        for (int b = 1; b <= 5; b++) { m.button[b][0] = 0x10 + b; }
-        m.button[1][2] = 0x01; /* middle button: middle click */
-        m.button[2][2] = 0x10; m.button[3][2] = 0x08; /* G1 back, G2 forward */
-        const char *plugged = getenv("WIN32_MOUSE_UNPLUGGED");
-        if (!(plugged && *plugged == '1')) sim_present = &mouse_identity;
-        make_fifo();
-        pthread_t t;
-        pthread_create(&t, NULL, fifo_thread, NULL);
-        pthread_detach(t);
+    const char *model = getenv("WIN32_MOUSE_MODEL");
+    m.model = model && *model ? atoi(model) : 1;
+    m.fw = 0x0107;
+    m.version10 = 11;
+    m.flags = 0x01;
+    unsigned char dpi[5] = {4, 6, 8, 0, 0};
+    memcpy(m.dpi, dpi, 5);
+    m.level = 1;
+    m.light = 1;
+    for (int i = 0; i < 4; i++) m.colors[i] = i + 1;
+    for (int b = 1; b <= 5; b++) { m.button[b][0] = 0x10 + b; }
+    m.button[1][2] = 0x01; /* middle button: middle click */
+    m.button[2][2] = 0x10; m.button[3][2] = 0x08; /* G1 back, G2 forward */
+    const char *plugged = getenv("WIN32_MOUSE_UNPLUGGED");
+    if (!(plugged && *plugged == '1')) sim_present = &mouse_identity;
+    make_fifo();
+    pthread_t t;
+    pthread_create(&t, NULL, fifo_thread, NULL);
+    pthread_detach(t);
 }
 
 void sim_start(void)
