@@ -203,8 +203,15 @@ static void hardware_button(int n, const unsigned char *f, const unsigned char (
         mouse_event(0x02, 0, 0, 0, 0); mouse_event(0x04, 0, 0, 0, 0);
         return;
     }
-    if (cls == 2 && f[1] == 0xFF) { /* a consumer (media) usage */
-        sim_log("button %d: consumer usage %02X%02X", n, f[2], f[3]);
+    if (cls == 2 && f[1] == 0xFF) { /* a consumer (media) usage, as the HID usage tables name them */
+        static const unsigned short table[][2] = {
+            {0xCD, 0xB3}, {0xB7, 0xB2}, {0xB6, 0xB1}, {0xB5, 0xB0}, {0xE2, 0xAD}, {0xE9, 0xAF}, {0xEA, 0xAE},
+            {0x183, 0xB5}, {0x18A, 0xB4}, {0x192, 0xB7}, {0x194, 0xB6}, {0x221, 0xAA}, {0x223, 0xAC},
+            {0x224, 0xA6}, {0x225, 0xA7}, {0x227, 0xA8}, {0x22A, 0xAB}};
+        int usage = (f[2] << 8) | f[3];
+        for (size_t i = 0; i < sizeof table / sizeof table[0]; i++)
+            if (table[i][0] == usage) { keybd_event(table[i][1], 0, 0, 0); keybd_event(table[i][1], 0, 2, 0); return; }
+        sim_log("button %d: consumer usage %04X has no key here", n, usage);
         return;
     }
     if (cls == 2) { /* keys: usage, modifiers, then more usages */
