@@ -10,7 +10,7 @@ namespace TrackerStub
     /// Stand-in for the serial cable: a socat pty pair. Its program end is a link named like a port
     /// that Mono's SerialPort.GetPortNames lists (e.g. /dev/ttyUSB0); Device is the tracker's end.
     /// The line also holds the program end open, so that the pair lasts while the program opens
-    /// and closes its port, and drops what nobody read there (see DropUnread). socat ends 30 s after
+    /// and closes its port, and drops what nobody reads there (see DropUnread). socat ends 30 s after
     /// the line fell silent (the tracker talks every 0.3 s), also when the tracker was killed.
     /// </summary>
     public class TrackerLine : IDisposable
@@ -19,6 +19,7 @@ namespace TrackerStub
         public readonly FileStream Device;
         private readonly FileStream port;
         private readonly Process socat;
+        private DateTime unreadSince = DateTime.MaxValue;
 
         [DllImport("libc")]
         private static extern int kill(int pid, int signal);
@@ -46,16 +47,26 @@ namespace TrackerStub
         }
 
         /// <summary>
-        /// Drops the bytes that wait at the program end since the last call: when nobody has the
-        /// port open (or reads it) they would pile up until the pty is full and the line stalls.
+        /// Drops the bytes that have waited unread at the program end for a second: nobody has the
+        /// port open then (the program reads within milliseconds), and they would pile up until the
+        /// pty is full and the line stalls.
         /// </summary>
         public void DropUnread()
         {
             int count;
             int fd = (int)port.SafeFileHandle.DangerousGetHandle();
-            if (ioctl(fd, 0x541B, out count) == 0 && count > 0) // FIONREAD
+            if (ioctl(fd, 0x541B, out count) != 0 || count == 0) // FIONREAD
+            {
+                unreadSince = DateTime.MaxValue;
+            }
+            else if (unreadSince == DateTime.MaxValue)
+            {
+                unreadSince = DateTime.Now;
+            }
+            else if ((DateTime.Now - unreadSince).TotalSeconds >= 1)
             {
                 tcflush(fd, 0); // TCIFLUSH
+                unreadSince = DateTime.MaxValue;
             }
         }
 

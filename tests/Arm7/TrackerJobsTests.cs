@@ -9,6 +9,10 @@ using Arm7;
 using TrackerStub;
 using Xunit;
 
+// Forms on several threads at once crash Mono's text drawing (libgdiplus/pango), as HID's and these
+// tests did together: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Arm7
 {
     // The jobs of Arm7 against the tracker stand-in on a pty pair. The test host must run with
