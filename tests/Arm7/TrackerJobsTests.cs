@@ -118,22 +118,29 @@ namespace Tests.Arm7
             Assert.Equal("30", Text(main, "txtLOCI"));
         }
 
+        private const string NoProduct = "No product found. Check the cable, the port and the password.";
+
         [Fact]
-        public void NoAnswerEndsInTheNoProductMessage()
+        public void NoHandshakeEndsInTheNoProductMessage()
         {
-            const string noProduct = "No product found. Check the cable, the port and the password.";
-            // Nothing at the far end: no handshake.
+            // Nothing at the far end of the line.
             StartLoadingForm();
             loading.BeginInvoke(new MethodInvoker(() => loading.rbomnubtnOK_Click(null, EventArgs.Empty)));
-            Assert.Equal(noProduct, WaitForMessage());
-            // The tracker is there but stays silent to a wrong password.
+            Assert.Equal(NoProduct, WaitForMessage());
+        }
+
+        [Fact]
+        public void WrongPasswordEndsInTheNoProductMessage()
+        {
+            // The tracker answers the handshake but stays silent to a wrong password.
             StartTracker();
+            StartLoadingForm();
             loading.BeginInvoke(new MethodInvoker(() =>
             {
                 Field<Control>(loading, "txtPwd").Text = "111111";
                 loading.rbomnubtnOK_Click(null, EventArgs.Empty);
             }));
-            Assert.Equal(noProduct, WaitForMessage());
+            Assert.Equal(NoProduct, WaitForMessage());
             Assert.DoesNotContain(OpenForms(), f => f is MainForm);
         }
 
@@ -194,10 +201,14 @@ namespace Tests.Arm7
                 Thread.Sleep(100);
                 foreach (Form form in OpenForms())
                 {
-                    if (form.GetType().Name != "MessageBoxForm" || form.Text != "Prompt" || !form.Visible || form.Tag != null) continue;
-                    form.Tag = "answered";
-                    string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    lock (messages) messages.Add(text);
+                    if (form.GetType().Name != "MessageBoxForm" || form.Text != "Prompt" || !form.Visible) continue;
+                    if (form.Tag == null)
+                    {
+                        form.Tag = "read";
+                        string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        lock (messages) messages.Add(text);
+                    }
+                    // Again each round until it closes: an answer given while it opens is lost.
                     DialogResult result = answer;
                     form.BeginInvoke(new MethodInvoker(() => form.DialogResult = result));
                 }
