@@ -367,13 +367,13 @@ namespace ELTEDEX
                         // Success and an acknowledged failure both post the same message to the
                         // main driver window, which is found by its title. If no such window
                         // exists, FindWindow returns a zero handle.
-                        IntPtr hwnd = FindWindow(null, "G61 Driver");
+                        IntPtr hwnd = FindWindow(null, "QUATELIN TRON G300L");
                         IntPtr result = PostMessage(hwnd, 1029 + 96, 0, 100);
                     }
                 }
                 else
                    {
-                       IntPtr hwnd = FindWindow(null, "G61 Driver");
+                       IntPtr hwnd = FindWindow(null, "QUATELIN TRON G300L");
                        IntPtr result = PostMessage(hwnd, 1029 + 96, 0, 100);
                    }
             }
