@@ -13,11 +13,11 @@ namespace PSoC1_USB_Bootloader_Host
     /// high first), the block's 32 data bytes and a checksum byte that makes the sum of the line's
     /// 35 bytes 0 (mod 256). Blank lines are skipped.
     ///
-    /// The bootloader protocol: every packet either way is 64 bytes, zero-padded. The host sends
-    /// ENTER (0x01), then WRITE (0x02, block high, block low, 32 data bytes, checksum) per block,
-    /// then EXIT (0x03). The device answers each with (command, status, block high, block low);
-    /// status 0 is done, anything else a refusal (1 bad checksum, 2 block out of range, 3 not
-    /// entered, 4 unknown command). After EXIT the device restarts its firmware.
+    /// The bootloader protocol: the host sends 64-byte commands, zero-padded: ENTER (0x01), then
+    /// WRITE (0x02, block high, block low, 32 data bytes, checksum) per block, then EXIT (0x03).
+    /// The device answers each with 4 bytes (command, status, block high, block low); status 0 is
+    /// done, anything else a refusal (1 bad checksum, 2 block out of range, 3 not entered,
+    /// 4 unknown command). After EXIT the device restarts its firmware.
     /// </summary>
     public abstract class CUSBBootloader : IBootloader
     {
@@ -30,7 +30,7 @@ namespace PSoC1_USB_Bootloader_Host
         public event UpdatingStatusHandler OnStatusChange;
         public event UpdatingPacketsHandler OnSendPacket;
 
-        public const int PacketSize = 64, BlockSize = 32;
+        public const int PacketSize = 64, AnswerSize = 4, BlockSize = 32;
         public const byte ENTER = 0x01, WRITE = 0x02, EXIT = 0x03;
         /// <summary>UpdateFirmware's results: 0 done, negative the step that failed.</summary>
         public const int S_OK = 0, E_FILE = -1, E_CONNECT = -2, E_ENTER = -3, E_PROGRAM = -4, E_EXIT = -5;
@@ -98,7 +98,7 @@ namespace PSoC1_USB_Bootloader_Host
             if (!transport.WriteData(ref packet)) return false;
             if (OnSendPacket != null) OnSendPacket(Packets.OUT, packet);
             byte[] answer;
-            if (!transport.ReadData(out answer) || answer == null || answer.Length < 4) return false;
+            if (!transport.ReadData(out answer) || answer == null || answer.Length < AnswerSize) return false;
             if (OnSendPacket != null) OnSendPacket(Packets.IN, answer);
             return answer[0] == command[0] && answer[1] == 0
                 && (command[0] != WRITE || answer[2] == command[1] && answer[3] == command[2]);

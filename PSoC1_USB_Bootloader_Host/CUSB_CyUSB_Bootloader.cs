@@ -30,7 +30,7 @@ namespace PSoC1_USB_Bootloader_Host
 
             public bool ReadData(out byte[] statusPacket)
             {
-                statusPacket = new byte[PacketSize];
+                statusPacket = new byte[AnswerSize];
                 return device.XferIn(statusPacket);
             }
         }

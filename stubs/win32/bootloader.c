@@ -1,166 +1,108 @@
-/* Stand-in for the mouse's USB bootloader (part of the simulated mouse of stubs/win32).
+/* Stand-in for the mouse's USB bootloader, a second identity of the simulated mouse (mouse.c).
  *
  * After the enter-update reports (report 4: C9 02 04 06 00 08 14, then report 6: CC CC) the mouse
- * leaves the bus and, BOOT_ARRIVE_MS later, comes back as the bootloader device 1A81:2226. That
- * device speaks the protocol of PSoC1_USB_Bootloader_Host/CUSBBootloader.cs: 64-byte packets,
- * ENTER (01), WRITE (02 block-hi block-lo 32 data bytes checksum), EXIT (03); each is answered with
- * (command, status, block-hi, block-lo), status 0 done, 1 bad checksum, 2 block out of range,
- * 3 not entered, 4 unknown command. Each programmed block is logged. After EXIT the bootloader
- * leaves and, BOOT_ARRIVE_MS later, the mouse comes back.
- *
- * The log goes to the file that BOOTLOADER_LOG names (default /tmp/bootloader.log). */
-#include <pthread.h>
-#include <stdarg.h>
-#include <stdio.h>
-#include <stdlib.h>
-#include <string.h>
-#include <time.h>
+ * leaves the bus and, ARRIVE_MS later, the bootloader device 1A81:2226 arrives. It speaks the
+ * protocol of PSoC1_USB_Bootloader_Host/CUSBBootloader.cs: 64-byte commands in output report 0,
+ * ENTER (01), WRITE (02 block-hi block-lo 32 data bytes checksum), EXIT (03); each is answered in
+ * input report 0 with (command, status, block-hi, block-lo), status 0 done, 1 bad checksum, 2 block
+ * out of range, 3 not entered, 4 unknown command. Each programmed block goes to the mouse's log
+ * (WIN32_MOUSE_LOG). After EXIT the bootloader leaves and, ARRIVE_MS later, the mouse is back. */
+#include "win32.h"
 #include "bootloader.h"
+#include <string.h>
+#include <unistd.h>
 
 #define PACKET 64
 #define BLOCK 32
 #define BLOCKS 1024
-#define BOOT_ARRIVE_MS 2000
+#define LEAVE_MS 200   /* the answer to the last report is read before the device resets */
+#define ARRIVE_MS 2000
 
-enum { MOUSE, TO_BOOTLOADER, BOOTLOADER, TO_MOUSE };
+static const struct sim_identity *mouse; /* what comes back after EXIT */
+static int armed, entered, programmed;
+static unsigned char flash[BLOCKS][BLOCK];
 
-static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
-static pthread_cond_t answered = PTHREAD_COND_INITIALIZER;
-static int state = MOUSE, armed, entered, programmed, have_answer;
-static long long changed_ms;
-static unsigned char flash[BLOCKS][BLOCK], answer[PACKET];
+static void boot_output(const unsigned char *buf, int len);
+static const struct sim_identity boot_identity = {"bootloader", 0x1A81, 0x2226, 0x0100, NULL, boot_output};
 
-static long long now_ms(void)
+/* The device on the bus leaves LEAVE_MS from now and `to` arrives ARRIVE_MS after that. */
+static void *swap_thread(void *arg)
 {
-    struct timespec t;
-    clock_gettime(CLOCK_MONOTONIC, &t);
-    return t.tv_sec * 1000LL + t.tv_nsec / 1000000;
-}
-
-static void boot_log(const char *fmt, ...)
-{
-    const char *name = getenv("BOOTLOADER_LOG");
-    FILE *f = fopen(name && *name ? name : "/tmp/bootloader.log", "a");
-    va_list ap;
-    if (!f) return;
-    va_start(ap, fmt);
-    fputs("bootloader: ", f);
-    vfprintf(f, fmt, ap);
-    fputc('\n', f);
-    va_end(ap);
-    fclose(f);
-}
-
-/* Moves on from a leaving state once the device has been away long enough. */
-static void settle(void)
-{
-    if ((state == TO_BOOTLOADER || state == TO_MOUSE) && now_ms() - changed_ms >= BOOT_ARRIVE_MS) {
-        state = state == TO_BOOTLOADER ? BOOTLOADER : MOUSE;
-        boot_log(state == BOOTLOADER ? "arrived as %04X:%04X" : "the mouse is back", BOOT_VID, BOOT_PID);
+    const struct sim_identity *to = arg, *from;
+    char path[512];
+    usleep(LEAVE_MS * 1000);
+    pthread_mutex_lock(&sim_lock);
+    from = sim_present;
+    if (from) {
+        sim_path(from, path, sizeof path);
+        sim_detach_files(from);
+        sim_present = NULL;
     }
+    pthread_mutex_unlock(&sim_lock);
+    if (from) notify_device_change(DBT_DEVICEREMOVECOMPLETE, path);
+    usleep(ARRIVE_MS * 1000);
+    pthread_mutex_lock(&sim_lock);
+    int arrives = sim_present == NULL;
+    if (arrives) {
+        sim_present = to;
+        sim_path(to, path, sizeof path);
+        sim_log("%s arrived as %04X:%04X", to->name, to->vid, to->pid);
+    }
+    pthread_mutex_unlock(&sim_lock);
+    if (arrives) notify_device_change(DBT_DEVICEARRIVAL, path);
+    return NULL;
 }
 
-int boot_mouse_report(const unsigned char *report, int len)
+static void swap_to(const struct sim_identity *to)
 {
-    static const unsigned char enter[8] = { 4, 0xC9, 2, 4, 6, 0, 8, 20 };
-    int jumped = 0;
-    pthread_mutex_lock(&lock);
-    if (state == MOUSE && len >= 8 && !memcmp(report, enter, 8))
+    pthread_t t;
+    pthread_create(&t, NULL, swap_thread, (void *)to);
+    pthread_detach(t);
+}
+
+void boot_mouse_report(const unsigned char *r, int len)
+{
+    static const unsigned char enter[8] = {4, 0xC9, 2, 4, 6, 0, 8, 20};
+    if (len >= 8 && !memcmp(r, enter, 8))
         armed = 1;
-    else if (state == MOUSE && len >= 3 && report[0] == 6 && report[1] == 0xCC && report[2] == 0xCC && armed) {
-        state = TO_BOOTLOADER;
-        changed_ms = now_ms();
+    else if (armed && len >= 3 && r[0] == 6 && r[1] == 0xCC && r[2] == 0xCC) {
         armed = entered = programmed = 0;
-        jumped = 1;
-        boot_log("jump to the bootloader: the mouse leaves");
+        mouse = sim_present;
+        sim_log("jump to the bootloader: the mouse leaves");
+        swap_to(&boot_identity);
     }
-    pthread_mutex_unlock(&lock);
-    return jumped;
 }
 
-int boot_mouse_present(void)
+/* One command (output report 0, then the packet); the answer goes out as input report 0. */
+static void boot_output(const unsigned char *buf, int len)
 {
-    int present;
-    pthread_mutex_lock(&lock);
-    settle();
-    present = state == MOUSE;
-    pthread_mutex_unlock(&lock);
-    return present;
-}
-
-int boot_device_present(void)
-{
-    int present;
-    pthread_mutex_lock(&lock);
-    settle();
-    present = state == BOOTLOADER;
-    pthread_mutex_unlock(&lock);
-    return present;
-}
-
-/* Carries out one command packet and leaves its answer for boot_read. */
-static void command(const unsigned char *p)
-{
-    int block = p[1] << 8 | p[2], status = 0, sum = 0, i;
+    unsigned char p[PACKET] = {0}, answer[5] = {0};
+    int status = 0, sum = 0, block;
+    if (len < 2) return;
+    memcpy(p, buf + 1, len - 1 < PACKET ? len - 1 : PACKET);
+    block = p[1] << 8 | p[2];
     if (p[0] == 1) {
         entered = 1;
-        boot_log("enter");
+        sim_log("bootloader: enter");
     } else if (p[0] == 2) {
-        for (i = 1; i < 4 + BLOCK; i++) sum += p[i];
+        for (int i = 1; i < 4 + BLOCK; i++) sum += p[i];
         if (!entered) status = 3;
         else if (sum & 0xFF) status = 1;
         else if (block >= BLOCKS) status = 2;
         else {
             memcpy(flash[block], p + 3, BLOCK);
             programmed++;
-            boot_log("programmed block %d (%d bytes, checksum %02X)", block, BLOCK, p[3 + BLOCK]);
+            sim_log("bootloader: programmed block %d (%d bytes, checksum %02X)", block, BLOCK, p[3 + BLOCK]);
         }
-        if (status) boot_log("refused block %d: status %d", block, status);
+        if (status) sim_log("bootloader: refused block %d, status %d", block, status);
     } else if (p[0] == 3 && entered) {
-        boot_log("exit after %d blocks: the bootloader leaves", programmed);
-        state = TO_MOUSE;
-        changed_ms = now_ms();
+        sim_log("bootloader: exit after %d blocks, the mouse restarts", programmed);
+        swap_to(mouse);
     } else
         status = p[0] == 3 ? 3 : 4;
-    memset(answer, 0, PACKET);
-    answer[0] = p[0];
-    answer[1] = status;
-    answer[2] = p[1];
-    answer[3] = p[2];
-    have_answer = 1;
-    pthread_cond_broadcast(&answered);
-}
-
-int boot_write(const unsigned char *buf, int len)
-{
-    unsigned char packet[PACKET] = { 0 };
-    /* A HID output report: report ID 0, then the packet. */
-    if (len < 2) return 0;
-    memcpy(packet, buf + 1, len - 1 < PACKET ? len - 1 : PACKET);
-    pthread_mutex_lock(&lock);
-    if (state == BOOTLOADER) command(packet);
-    pthread_mutex_unlock(&lock);
-    return len;
-}
-
-int boot_read(unsigned char *buf, int len, int timeout_ms)
-{
-    struct timespec until;
-    int n = 0;
-    clock_gettime(CLOCK_REALTIME, &until);
-    until.tv_sec += timeout_ms / 1000;
-    until.tv_nsec += (timeout_ms % 1000) * 1000000L;
-    if (until.tv_nsec >= 1000000000L) { until.tv_sec++; until.tv_nsec -= 1000000000L; }
-    pthread_mutex_lock(&lock);
-    while (!have_answer && pthread_cond_timedwait(&answered, &lock, &until) == 0) {}
-    if (have_answer && len > 0) {
-        /* An input report: report ID 0, then the answer. */
-        buf[0] = 0;
-        n = len - 1 < PACKET ? len - 1 : PACKET;
-        memcpy(buf + 1, answer, n);
-        n++;
-        have_answer = 0;
-    }
-    pthread_mutex_unlock(&lock);
-    return n;
+    answer[1] = p[0];
+    answer[2] = status;
+    answer[3] = p[1];
+    answer[4] = p[2];
+    sim_input_report(&boot_identity, answer, sizeof answer);
 }
