@@ -10,6 +10,7 @@
  * The report layouts are the ones HIDClass.MyHID defines. The device shows itself through a
  * sim_identity, so another identity (the bootloader) can take its place on the bus. */
 #include "win32.h"
+#include "bootloader.h"
 #include <errno.h>
 #include <fcntl.h>
 #include <stdarg.h>
@@ -105,6 +106,7 @@ static void mouse_output(const unsigned char *r, int len)
     char text[64];
     hex(text, r, len > 16 ? 16 : len);
     sim_log("OUT %s", text);
+    boot_mouse_report(r, len);
     if (len < 8) return;
     switch (r[1]) {
     case 0xC4: /* driver active/closed, keep-alive */
