@@ -9,6 +9,10 @@ using Arm7;
 using TrackerStub;
 using Xunit;
 
+// Forms on several threads at once crash Mono's text drawing (libgdiplus/pango), as HID's and these
+// tests did together: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Arm7
 {
     // The jobs of Arm7 against the tracker stand-in on a pty pair. The test host must run with
@@ -202,7 +206,7 @@ namespace Tests.Arm7
 
         private string WaitForMessage()
         {
-            for (int i = 0; i < 400; i++)
+            for (int i = 0; i < 1200; i++) // the program waits by counting to 5,000,000: slow on a busy machine
             {
                 lock (messages)
                 {
@@ -215,7 +219,7 @@ namespace Tests.Arm7
                 }
                 Thread.Sleep(100);
             }
-            throw new Exception("no message box");
+            throw new Exception("no message box; open: " + string.Join(" | ", Array.ConvertAll(OpenForms(), f => f.GetType().Name + ":" + f.Text + ":" + f.Visible)) + "; buffer: " + LoadingForm.ReceiveBuff);
         }
 
         private T OnUi<T>(Func<T> read)
