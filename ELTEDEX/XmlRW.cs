@@ -277,9 +277,15 @@ namespace ELTEDEX
             WriteDetail(path, detail);
         }
 
+        /// <summary>
+        /// liSetupDetail: wheel mode, "page lines", pointer speed, double-click, the five DPI codes,
+        /// DPI level, report rate; then [7..9], the sensor-height items SetupForm reads, which this
+        /// profile layout does not store: "0".
+        /// </summary>
         public void ReadSetUp(string path)
         {
             liSetupDetail = ReadDetail(path).GetRange(SetupItem, SetupCount);
+            liSetupDetail.AddRange(new[] { "0", "0", "0" });
         }
 
         public void EditSetup(string path, string[] setinfo)

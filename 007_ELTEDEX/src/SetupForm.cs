@@ -962,13 +962,13 @@ namespace ELTEDEX
 		}
 
 		/// <summary>
-		/// Copies the first 32 entries, so setupdata needs at least that many. Slots used: 0 to 4
+		/// Copies every entry of setupdata (CommandForm's 30) into the 32 slots. Slots used: 0 to 4
 		/// DPI codes, 13 pointer speed, 15 wheel lines, 0x10 double-click, 0x11 mode flags, 30
 		/// height, 0x1f height switch.
 		/// </summary>
 		public void Initdata(List<int> setupdata)
 		{
-			for (int i = 0; i < this._setupData.Length; i++)
+			for (int i = 0; i < setupdata.Count; i++)
 			{
 				this._setupData[i] = setupdata[i];
 			}
@@ -1515,6 +1515,13 @@ namespace ELTEDEX
 			}
 			FrmMain.FrmMy.wheelvalue = 0;
 			this.chkPage.Checked = false;
+		}
+
+		public void SetLightData()
+		{
+			// The LED mode and the four DPI-level colours, as LedSet sends them.
+			byte[] DataOut = { 6, 0xcd, 8, FrmMain.FrmMy._myHid.CurLEDOpen, FrmMain.FrmMy._myHid.Color1, FrmMain.FrmMy._myHid.Color2, FrmMain.FrmMy._myHid.Color3, FrmMain.FrmMy._myHid.Color4 };
+			FrmMain.FrmMy._myHid.SetDataOut(DataOut);
 		}
 
 		public void RestoreWheelMode(int wheelmode)

@@ -56,6 +56,7 @@ namespace ELTEDEX
         public PutinConfigForm putinconfigFrm;
         public PutoutConfigForm putoutconfigFrm;
         public LightSet LightSetFrm;
+        public LedSet LedSetFrm;
         //命令按钮是否被拖动
         private bool m_bcmdMove;
         public bool m_bapp;
