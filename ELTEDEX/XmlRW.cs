@@ -70,7 +70,7 @@ namespace ELTEDEX
 
         private static void Save(XmlDocument doc, string path)
         {
-            string dir = Path.GetDirectoryName(path);
+            string dir = Path.GetDirectoryName(path.Replace('\\', '/'));
             if (dir.Length > 0 && !Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
