@@ -62,7 +62,7 @@ void input_log(const char *fmt, ...)
 static void hex(char *out, const unsigned char *buf, int len)
 {
     out[0] = 0;
-    for (int i = 0; i < len; i++) sprintf(out + 3 * i, i ? " %02X" : "%02X", buf[i]);
+    for (int i = 0; i < len; i++) out += sprintf(out, i ? " %02X" : "%02X", buf[i]);
 }
 
 void sim_path(const struct sim_identity *id, char *out, int size)
@@ -203,8 +203,15 @@ static void hardware_button(int n, const unsigned char *f, const unsigned char (
         mouse_event(0x02, 0, 0, 0, 0); mouse_event(0x04, 0, 0, 0, 0);
         return;
     }
-    if (cls == 2 && f[1] == 0xFF) { /* a consumer (media) usage */
-        sim_log("button %d: consumer usage %02X%02X", n, f[2], f[3]);
+    if (cls == 2 && f[1] == 0xFF) { /* a consumer (media) usage, as the HID usage tables name them */
+        static const unsigned short table[][2] = {
+            {0xCD, 0xB3}, {0xB7, 0xB2}, {0xB6, 0xB1}, {0xB5, 0xB0}, {0xE2, 0xAD}, {0xE9, 0xAF}, {0xEA, 0xAE},
+            {0x183, 0xB5}, {0x18A, 0xB4}, {0x192, 0xB7}, {0x194, 0xB6}, {0x221, 0xAA}, {0x223, 0xAC},
+            {0x224, 0xA6}, {0x225, 0xA7}, {0x227, 0xA8}, {0x22A, 0xAB}};
+        int usage = (f[2] << 8) | f[3];
+        for (size_t i = 0; i < sizeof table / sizeof table[0]; i++)
+            if (table[i][0] == usage) { keybd_event(table[i][1], 0, 0, 0); keybd_event(table[i][1], 0, 2, 0); return; }
+        sim_log("button %d: consumer usage %04X has no key here", n, usage);
         return;
     }
     if (cls == 2) { /* keys: usage, modifiers, then more usages */
@@ -263,8 +270,8 @@ static void command(char *line)
         memcpy(f, m.button[n], 6);
         nsteps = m.macro_len[n];
         memcpy(steps, m.macro[n], sizeof steps);
-        if ((f[0] >> 4) == 2 && f[1] == 0xFA && m.active) report(4, n, 0);
-        else if ((f[0] >> 4) == 2 && f[1] == 0xFB && m.active) report(8, n, 0);
+        if ((f[0] >> 4) == 2 && f[1] == 0xFA) report(4, n, 0);
+        else if ((f[0] >> 4) == 2 && f[1] == 0xFB) report(8, n, 0);
         else hw = 1;
     } else if (!strcmp(word, "wheel")) {
         int up = !strcmp(arg, "up");
@@ -287,11 +294,23 @@ static void command(char *line)
     }
 }
 
-static void *fifo_thread(void *unused)
+static const char *fifo_path(void)
 {
     const char *path = getenv("WIN32_MOUSE_FIFO");
-    if (!path || !*path) path = "/tmp/win32-mouse.fifo";
-    mkfifo(path, 0666);
+    return path && *path ? path : "/tmp/win32-mouse.fifo";
+}
+
+/* made before anyone can write to it, so a writer never creates a plain file in its place */
+static void make_fifo(void)
+{
+    struct stat st;
+    if (stat(fifo_path(), &st) == 0 && !S_ISFIFO(st.st_mode)) unlink(fifo_path());
+    mkfifo(fifo_path(), 0666);
+}
+
+static void *fifo_thread(void *unused)
+{
+    const char *path = fifo_path();
     int fd = open(path, O_RDWR); /* also a writer, so the FIFO never reads end-of-file */
     if (fd < 0) { sim_log("cannot open the control FIFO %s: %s", path, strerror(errno)); return NULL; }
     sim_log("listening on %s", path);
@@ -307,26 +326,28 @@ static void *fifo_thread(void *unused)
     return NULL;
 }
 
+/* the mouse as it comes from the factory, plugged in unless WIN32_MOUSE_UNPLUGGED=1 */
 static void init(void)
 {
-        const char *model = getenv("WIN32_MOUSE_MODEL");
-        m.model = model && *model ? atoi(model) : 1;
-        m.fw = 0x0107;
-        m.version10 = 11;
-        m.flags = 0x01;
-        unsigned char dpi[5] = {4, 6, 8, 0, 0};
-        memcpy(m.dpi, dpi, 5);
-        m.level = 1;
-        m.light = 1;
-        for (int i = 0; i < 4; i++) m.colors[i] = i + 1;
-        for (int b = 1; b <= 5; b++) { m.button[b][0] = 0x10 + b; }
-        m.button[1][2] = 0x01; /* middle button: middle click */
-        m.button[2][2] = 0x10; m.button[3][2] = 0x08; /* G1 back, G2 forward */
-        const char *plugged = getenv("WIN32_MOUSE_UNPLUGGED");
-        if (!(plugged && *plugged == '1')) sim_present = &mouse_identity;
-        pthread_t t;
-        pthread_create(&t, NULL, fifo_thread, NULL);
-        pthread_detach(t);
+    const char *model = getenv("WIN32_MOUSE_MODEL");
+    m.model = model && *model ? atoi(model) : 1;
+    m.fw = 0x0107;
+    m.version10 = 11;
+    m.flags = 0x01;
+    unsigned char dpi[5] = {4, 6, 8, 0, 0};
+    memcpy(m.dpi, dpi, 5);
+    m.level = 1;
+    m.light = 1;
+    for (int i = 0; i < 4; i++) m.colors[i] = i + 1;
+    for (int b = 1; b <= 5; b++) { m.button[b][0] = 0x10 + b; }
+    m.button[1][2] = 0x01; /* middle button: middle click */
+    m.button[2][2] = 0x10; m.button[3][2] = 0x08; /* G1 back, G2 forward */
+    const char *plugged = getenv("WIN32_MOUSE_UNPLUGGED");
+    if (!(plugged && *plugged == '1')) sim_present = &mouse_identity;
+    make_fifo();
+    pthread_t t;
+    pthread_create(&t, NULL, fifo_thread, NULL);
+    pthread_detach(t);
 }
 
 void sim_start(void)
