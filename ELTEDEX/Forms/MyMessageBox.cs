@@ -181,7 +181,7 @@ namespace ELTEDEX.MessageBox
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Black;
             this.BackgroundImage = ELTEDEX.Properties.Resources.Msg2;
-            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Tile;
             this.ClientSize = new System.Drawing.Size(300, 150);
             this.ControlBox = false;
             this.Controls.Add(this.labTitle);
