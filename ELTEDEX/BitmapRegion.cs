@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace ELTEDEX
@@ -13,7 +12,7 @@ namespace ELTEDEX
         public static void CreateControlRegion(Control control, Bitmap bitmap)
         {
             bool alpha = Image.IsAlphaPixelFormat(bitmap.PixelFormat);
-            GraphicsPath path = new GraphicsPath();
+            Region region = new Region(Rectangle.Empty);
             for (int y = 0; y < bitmap.Height; y++)
             {
                 int start = -1;
@@ -30,12 +29,12 @@ namespace ELTEDEX
                     }
                     else if (!solid && start >= 0)
                     {
-                        path.AddRectangle(new Rectangle(start, y, x - start, 1));
+                        region.Union(new Rectangle(start, y, x - start, 1));
                         start = -1;
                     }
                 }
             }
-            control.Region = new Region(path);
+            control.Region = region;
         }
     }
 }

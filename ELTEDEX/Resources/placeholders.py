@@ -64,10 +64,11 @@ def colour_of(name):
 
 
 def png(w, h, rgb):
-    row = b'\x00' + bytes(rgb) * w
+    # RGBA with full alpha: Mono's libgdiplus does not draw 24-bit RGB PNGs
+    row = b'\x00' + bytes(rgb + (255,)) * w
     def chunk(t, d):
         return struct.pack('>I', len(d)) + t + d + struct.pack('>I', zlib.crc32(t + d) & 0xffffffff)
-    return (b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', w, h, 8, 2, 0, 0, 0))
+    return (b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', w, h, 8, 6, 0, 0, 0))
             + chunk(b'IDAT', zlib.compress(row * h, 9)) + chunk(b'IEND', b''))
 
 
