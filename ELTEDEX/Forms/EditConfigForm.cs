@@ -37,7 +37,7 @@ namespace ELTEDEX
             _myXml.ReadConfigDetail(FrmMain.FrmMy.m_sXmlFolderDir + "\\" + selectedConfigName + ".xml");
             if (_myXml.liConfigDetail.Count > AppItem)
             {
-                txtApp.Text = _myXml.liConfigDetail[AppItem];
+                txtApp.Text = _myXml.liConfigDetail[AppItem].Trim();
             }
         }
 

@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ELTEDEX;
+using Xunit;
+
+namespace Tests.ELTEDEX
+{
+    /// <summary>
+    /// The profile dialogs (new, edit, import, export) as CommandForm opens them, inside a started
+    /// FrmMain (which makes the database and the default profile beside the program).
+    /// </summary>
+    [Collection("simulated mouse")]
+    public class FormsProfileTests : IDisposable
+    {
+        readonly FrmMain main;
+        readonly CommandForm cmd;
+        readonly XmlRW xml = new XmlRW();
+
+        public FormsProfileTests()
+        {
+            main = new FrmMain();
+            main.Show();
+            cmd = main.commandFrm;
+        }
+
+        public void Dispose()
+        {
+            // Back to the default profile, and the profiles of these tests go.
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            foreach (string name in xml.liConfigName.ToArray())
+            {
+                if (name.StartsWith("T_"))
+                {
+                    xml.DeleteConfig(cmd.m_sDataBaseDir, name);
+                    File.Delete(main.m_sXmlFolderDir + "\\" + name + ".xml");
+                }
+            }
+            main.Dispose();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Type(Form form, string box, string text) { Field<Control>(form, box).Text = text; }
+
+        // The OK button's click; message boxes the dialog opens are closed as they come.
+        static void Sure(Form form)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox) { f.Close(); break; } };
+            t.Start();
+            for (Type ty = form.GetType(); ; ty = ty.BaseType)
+            {
+                MethodInfo m = ty.GetMethod("btnSure_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (m != null) { m.Invoke(form, new object[] { null, EventArgs.Empty }); break; }
+            }
+            t.Stop();
+        }
+
+        string Detail(string name, int item)
+        {
+            xml.ReadConfigDetail(main.m_sXmlFolderDir + "\\" + name + ".xml");
+            return xml.liConfigDetail[item].Trim();
+        }
+
+        void Add(string name)
+        {
+            AddConfigForm add = new AddConfigForm { _mycommandFrm = cmd };
+            add.Show();
+            Type(add, "txtName", name);
+            Sure(add);
+        }
+
+        [Fact]
+        public void NewProfileJoinsTheMenuAndBecomesTheSelectedOne()
+        {
+            Add("T_New");
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            Assert.Contains("T_New", xml.liConfigName);
+            Assert.Equal("T_New", Detail("T_New", 0));
+            Assert.Equal("T_New", cmd.m_sSeltCogName);
+            // A second one under the same name is refused.
+            Add("T_New");
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            Assert.Equal(1, xml.liConfigName.FindAll(n => n == "T_New").Count);
+        }
+
+        [Fact]
+        public void EditRenamesTheProfileAndBindsAProgram()
+        {
+            Add("T_Old");
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            int index = xml.liConfigName.IndexOf("T_Old");
+            EditConfigForm edit = new EditConfigForm(index, false, "T_Old", "", "", xml.liConfigIcon[index], "0", false) { _mycommandFrm = cmd };
+            edit.Show();
+            Type(edit, "txtName", "T_Renamed");
+            Field<CheckBox>(edit, "chkApp").Checked = true;
+            Type(edit, "txtApp", "/usr/bin/xterm");
+            Sure(edit);
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            Assert.DoesNotContain("T_Old", xml.liConfigName);
+            Assert.Equal(index, xml.liConfigName.IndexOf("T_Renamed"));
+            Assert.False(File.Exists(main.m_sXmlFolderDir + "\\T_Old.xml"));
+            Assert.Equal("1", Detail("T_Renamed", 3));
+            Assert.Equal("/usr/bin/xterm", Detail("T_Renamed", 26)); // the program path follows the 26 detail items
+            Assert.Equal(main.m_sXmlFolderDir + "\\T_Renamed.xml", cmd.m_sSeltCogDir);
+        }
+
+        [Fact]
+        public void ExportedProfileImportsUnderANewName()
+        {
+            Add("T_Out");
+            string file = Path.Combine(Path.GetTempPath(), "T_Out-" + Guid.NewGuid().ToString("N") + ".xml");
+            PutoutConfigForm output = new PutoutConfigForm { _mycommandFrm = cmd };
+            output.Show();
+            Type(output, "txtPath", file);
+            Sure(output);
+            Assert.Equal(File.ReadAllText(cmd.m_sSeltCogDir), File.ReadAllText(file));
+
+            PutinConfigForm input = new PutinConfigForm { _mycommandFrm = cmd };
+            input.Show();
+            Type(input, "txtPath", file);
+            Type(input, "txtName", "T_In");
+            Sure(input);
+            File.Delete(file);
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            Assert.Contains("T_In", xml.liConfigName);
+            Assert.Equal("T_In", Detail("T_In", 0));
+            Assert.Equal("T_In", cmd.m_sSeltCogName);
+        }
+
+        [Fact]
+        public void ImportRefusesAFileThatIsNoProfile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "T_Bad-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "not a profile");
+            PutinConfigForm input = new PutinConfigForm { _mycommandFrm = cmd };
+            input.Show();
+            Type(input, "txtPath", file);
+            Type(input, "txtName", "T_Bad");
+            Sure(input);
+            File.Delete(file);
+            xml.ReadDataBase(cmd.m_sDataBaseDir);
+            Assert.DoesNotContain("T_Bad", xml.liConfigName);
+            Assert.False(File.Exists(main.m_sXmlFolderDir + "\\T_Bad.xml"));
+        }
+    }
+}
