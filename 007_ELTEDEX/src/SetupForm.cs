@@ -962,13 +962,13 @@ namespace ELTEDEX
 		}
 
 		/// <summary>
-		/// Copies every entry of setupdata (CommandForm's 30) into the 32 slots. Slots used: 0 to 4
+		/// Copies the first 32 entries, so setupdata needs at least that many. Slots used: 0 to 4
 		/// DPI codes, 13 pointer speed, 15 wheel lines, 0x10 double-click, 0x11 mode flags, 30
 		/// height, 0x1f height switch.
 		/// </summary>
 		public void Initdata(List<int> setupdata)
 		{
-			for (int i = 0; i < setupdata.Count; i++)
+			for (int i = 0; i < this._setupData.Length; i++)
 			{
 				this._setupData[i] = setupdata[i];
 			}

@@ -360,7 +360,8 @@ namespace ELTEDEX
         /// </summary>
         public void Startup()
         {
-            _conKeyVar = new List<int> { 2, 2, 4, 8, 0, 0, 0, 1, 1, 1, 10, 10, 10, 5, 5, 3, 7, 2, 3, 1, 2, 4, 5, 4, 5, 20, 20, 20, 1, 100 };
+            // 32 values, one per SetupForm._setupData slot (30 sensor height, 31 height switch).
+            _conKeyVar = new List<int> { 2, 2, 4, 8, 0, 0, 0, 1, 1, 1, 10, 10, 10, 5, 5, 3, 7, 2, 3, 1, 2, 4, 5, 4, 5, 20, 20, 20, 1, 100, 0, 0 };
             //初始化载入配置文件列表
             LoadConfigMenu();
             ResetKeyDefault(true);
