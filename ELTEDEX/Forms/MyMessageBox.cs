@@ -108,6 +108,7 @@ namespace ELTEDEX.MessageBox
             this.btnOK.Size = new System.Drawing.Size(58, 21);
             this.btnOK.TabIndex = 0;
             this.btnOK.TabStop = false;
+            this.btnOK.Text = "确定";
             this.btnOK.ToolTipText = null;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -124,6 +125,7 @@ namespace ELTEDEX.MessageBox
             this.btnCancel.Size = new System.Drawing.Size(58, 21);
             this.btnCancel.TabIndex = 1;
             this.btnCancel.TabStop = false;
+            this.btnCancel.Text = "取消";
             this.btnCancel.ToolTipText = null;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -167,7 +169,6 @@ namespace ELTEDEX.MessageBox
             // labTitle
             // 
             this.labTitle.BackColor = System.Drawing.Color.Transparent;
-            this.labTitle.Font = new System.Drawing.Font("宋体", 9F);
             this.labTitle.ForeColor = System.Drawing.Color.White;
             this.labTitle.Location = new System.Drawing.Point(10, 6);
             this.labTitle.Name = "labTitle";

@@ -99,7 +99,7 @@ namespace ELTEDEX
             this.btnDetail.Size = new System.Drawing.Size(120, 40);
             this.btnDetail.TabIndex = 0;
             this.btnDetail.TabStop = false;
-            this.btnDetail.ToolTipText = null;
+            this.btnDetail.ToolTipText = "帮助";
             this.btnDetail.Click += new System.EventHandler(this.btnDetail_Click);
             // 
             // btnUpdata
@@ -115,7 +115,7 @@ namespace ELTEDEX
             this.btnUpdata.Size = new System.Drawing.Size(120, 40);
             this.btnUpdata.TabIndex = 1;
             this.btnUpdata.TabStop = false;
-            this.btnUpdata.ToolTipText = null;
+            this.btnUpdata.ToolTipText = "固件升级";
             this.btnUpdata.Click += new System.EventHandler(this.btnUpdata_Click);
             // 
             // ServiceForm

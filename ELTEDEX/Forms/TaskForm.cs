@@ -92,6 +92,7 @@ namespace ELTEDEX
             this.txtContent.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtContent.Size = new System.Drawing.Size(370, 150);
             this.txtContent.TabIndex = 0;
+            this.txtContent.TabStop = false;
             // 
             // labTime
             // 
@@ -145,7 +146,6 @@ namespace ELTEDEX
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "消息";
-            this.TopMost = true;
             this.Load += new System.EventHandler(this.TaskForm_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TaskForm_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.btnClose)).EndInit();
