@@ -17,17 +17,21 @@ namespace Tests.ELTEDEX
         readonly FrmMain main;
         readonly CommandForm cmd;
         readonly XmlRW xml = new XmlRW();
+        readonly string current;
 
         public FormsProfileTests()
         {
             main = new FrmMain();
             main.Show();
             cmd = main.commandFrm;
+            current = xml.ReadDataBase(cmd.m_sDataBaseDir);
         }
 
         public void Dispose()
         {
-            // Back to the default profile, and the profiles of these tests go.
+            // Back to the profile in use before (saving a profile makes it the one in use), and the
+            // profiles of these tests go.
+            xml.EditMenu(cmd.m_sDataBaseDir, new[] { current }, true, false);
             xml.ReadDataBase(cmd.m_sDataBaseDir);
             foreach (string name in xml.liConfigName.ToArray())
             {
@@ -52,19 +56,21 @@ namespace Tests.ELTEDEX
 
         static void Type(Form form, string box, string text) { Field<Control>(form, box).Text = text; }
 
-        // The OK button's click; message boxes the dialog opens are closed as they come.
-        static void Sure(Form form)
+        // A button's click; message boxes the dialog opens are answered as they come.
+        static void Click(Form form, string handler, DialogResult answer = DialogResult.Cancel)
         {
             Timer t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox) { f.Close(); break; } };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox) { f.DialogResult = answer; break; } };
             t.Start();
             for (Type ty = form.GetType(); ; ty = ty.BaseType)
             {
-                MethodInfo m = ty.GetMethod("btnSure_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo m = ty.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
                 if (m != null) { m.Invoke(form, new object[] { null, EventArgs.Empty }); break; }
             }
             t.Stop();
         }
+
+        static void Sure(Form form) { Click(form, "btnSure_Click"); }
 
         string Detail(string name, int item)
         {
@@ -152,6 +158,34 @@ namespace Tests.ELTEDEX
             xml.ReadDataBase(cmd.m_sDataBaseDir);
             Assert.DoesNotContain("T_Bad", xml.liConfigName);
             Assert.False(File.Exists(main.m_sXmlFolderDir + "\\T_Bad.xml"));
+        }
+        [Fact]
+        public void QuickTextsReachTheCommandEditorAndDeletingOneMovesTheButtonsAfterIt()
+        {
+            Add("T_Texts");
+            CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
+            edit.Show();
+            global::ELTEDEX.MainChildForms.SetTextForm texts = new global::ELTEDEX.MainChildForms.SetTextForm { _mycommandFrm = cmd, _mycommandeditFrm = edit };
+            texts.Show();
+            foreach (string name in new[] { "A", "B" })
+            {
+                Type(texts, "txtName", name);
+                Type(texts, "txtCommand", "text " + name);
+                Click(texts, "btnAdd_Click");
+            }
+            Assert.Equal(2, xml.ReadTexts(cmd.m_sSeltCogDir));
+            ComboBox combo = Field<ComboBox>(edit, "comboText");
+            Assert.Equal(2, combo.Items.Count);
+            Assert.Equal("B", combo.SelectedItem);
+
+            cmd.ReveData(0, global::ELTEDEX.Common.limit[6] + 1, "B", null);   // the middle button pastes text B
+            Field<ListBox>(texts, "listItems").SelectedIndex = 0;
+            Click(texts, "btnDelete_Click", DialogResult.OK);
+            Assert.Equal(1, xml.ReadTexts(cmd.m_sSeltCogDir));
+            Assert.Equal("text B", xml.liTextCommand[0]);
+            Assert.Equal(global::ELTEDEX.Common.limit[6], cmd.commandData[0]);
+            texts.Close();
+            edit.Close();
         }
     }
 }
