@@ -287,7 +287,7 @@ namespace ELTEDEX
             this.labTitle.ForeColor = System.Drawing.Color.White;
             this.labTitle.Location = new System.Drawing.Point(12, 9);
             this.labTitle.Name = "labTitle";
-            this.labTitle.Size = new System.Drawing.Size(200, 16);
+            this.labTitle.Size = new System.Drawing.Size(200, 20);
             this.labTitle.Text = "新增";
             this.labTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AddConfigForm_MouseDown);
             // 
@@ -297,7 +297,7 @@ namespace ELTEDEX
             this.labName.ForeColor = System.Drawing.Color.FromArgb(0, 157, 209);
             this.labName.Location = new System.Drawing.Point(30, 52);
             this.labName.Name = "labName";
-            this.labName.Size = new System.Drawing.Size(65, 16);
+            this.labName.Size = new System.Drawing.Size(65, 20);
             this.labName.Text = "名称:";
             // 
             // txtName
@@ -317,7 +317,7 @@ namespace ELTEDEX
             this.labIcon.ForeColor = System.Drawing.Color.FromArgb(0, 157, 209);
             this.labIcon.Location = new System.Drawing.Point(30, 92);
             this.labIcon.Name = "labIcon";
-            this.labIcon.Size = new System.Drawing.Size(65, 16);
+            this.labIcon.Size = new System.Drawing.Size(65, 20);
             this.labIcon.Text = "图标:";
             // 
             // picIcon

@@ -172,7 +172,7 @@ namespace ELTEDEX.MessageBox
             this.labTitle.ForeColor = System.Drawing.Color.White;
             this.labTitle.Location = new System.Drawing.Point(10, 6);
             this.labTitle.Name = "labTitle";
-            this.labTitle.Size = new System.Drawing.Size(200, 16);
+            this.labTitle.Size = new System.Drawing.Size(200, 20);
             this.labTitle.TabIndex = 5;
             this.labTitle.Text = "提示";
             this.labTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MyMessageBox_MouseDown);

@@ -184,7 +184,7 @@ namespace ELTEDEX
             this.labTitle.ForeColor = System.Drawing.Color.White;
             this.labTitle.Location = new System.Drawing.Point(12, 9);
             this.labTitle.Name = "labTitle";
-            this.labTitle.Size = new System.Drawing.Size(200, 16);
+            this.labTitle.Size = new System.Drawing.Size(200, 20);
             this.labTitle.Text = "导入";
             this.labTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PutinConfigForm_MouseDown);
             // 
@@ -194,7 +194,7 @@ namespace ELTEDEX
             this.labPath.ForeColor = System.Drawing.Color.FromArgb(0, 157, 209);
             this.labPath.Location = new System.Drawing.Point(30, 50);
             this.labPath.Name = "labPath";
-            this.labPath.Size = new System.Drawing.Size(200, 16);
+            this.labPath.Size = new System.Drawing.Size(200, 20);
             this.labPath.Text = "文件:";
             // 
             // txtPath
@@ -230,7 +230,7 @@ namespace ELTEDEX
             this.labName.ForeColor = System.Drawing.Color.FromArgb(0, 157, 209);
             this.labName.Location = new System.Drawing.Point(30, 110);
             this.labName.Name = "labName";
-            this.labName.Size = new System.Drawing.Size(200, 16);
+            this.labName.Size = new System.Drawing.Size(200, 20);
             this.labName.Text = "名称:";
             // 
             // txtName

@@ -100,7 +100,7 @@ namespace ELTEDEX
             this.labTime.ForeColor = System.Drawing.Color.FromArgb(118, 120, 123);
             this.labTime.Location = new System.Drawing.Point(15, 200);
             this.labTime.Name = "labTime";
-            this.labTime.Size = new System.Drawing.Size(200, 16);
+            this.labTime.Size = new System.Drawing.Size(200, 20);
             // 
             // linkUrl
             // 
@@ -108,7 +108,7 @@ namespace ELTEDEX
             this.linkUrl.LinkColor = System.Drawing.Color.FromArgb(0, 157, 209);
             this.linkUrl.Location = new System.Drawing.Point(15, 222);
             this.linkUrl.Name = "linkUrl";
-            this.linkUrl.Size = new System.Drawing.Size(370, 16);
+            this.linkUrl.Size = new System.Drawing.Size(370, 20);
             this.linkUrl.TabIndex = 1;
             this.linkUrl.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkUrl_LinkClicked);
             // 

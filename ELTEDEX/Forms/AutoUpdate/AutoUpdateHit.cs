@@ -91,7 +91,7 @@ namespace AutoUpdate
             this.labTitle.ForeColor = System.Drawing.Color.White;
             this.labTitle.Location = new System.Drawing.Point(15, 12);
             this.labTitle.Name = "labTitle";
-            this.labTitle.Size = new System.Drawing.Size(300, 16);
+            this.labTitle.Size = new System.Drawing.Size(300, 20);
             this.labTitle.Text = "发现新版本的驱动";
             this.labTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AutoUpdateHit_MouseDown);
             // 
@@ -107,6 +107,7 @@ namespace AutoUpdate
             this.txtMemo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtMemo.Size = new System.Drawing.Size(300, 120);
             this.txtMemo.TabIndex = 0;
+            this.txtMemo.TabStop = false;
             // 
             // btnDown
             // 
