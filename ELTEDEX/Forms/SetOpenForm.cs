@@ -43,6 +43,8 @@ namespace ELTEDEX.MainChildForms
             return command.Length > 0 && (_myCommon.IsUrl(command) || File.Exists(command) || Directory.Exists(command));
         }
 
+        protected override string CommandText { get { return txtCommand.Text.Trim(); } }
+
         protected override void SetLanguage()
         {
             labTitle.Text = FrmMain.FrmMy.liCurrentLan[44];
