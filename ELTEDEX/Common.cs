@@ -262,10 +262,17 @@ namespace ELTEDEX
                 || text.StartsWith("www.", StringComparison.OrdinalIgnoreCase);
         }
 
-        /// <summary>Opens a web address or a page in the browser.</summary>
+        /// <summary>Opens a web address or a page in the browser (under Mono through xdg-open, which Mono's shell start does not use).</summary>
         public void OPenIE(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + url + "\"");
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using ELTEDEX;
+using ELTEDEX.MainChildForms;
+using Xunit;
+
+namespace Tests.ELTEDEX
+{
+    /// <summary>
+    /// The program's jobs as FrmMain runs them, against the simulated mouse of stubs/win32: start,
+    /// Apply, a macro recorded in SetHookForm, and the mouse's button presses.
+    /// </summary>
+    [Collection("simulated mouse")]
+    public class ProgramTests : IDisposable
+    {
+        static readonly string Fifo, Log;
+
+        static ProgramTests()
+        {
+            // Named before the first Windows call starts the simulation (.ci/test names them already).
+            string pid = Process.GetCurrentProcess().Id.ToString();
+            if (Environment.GetEnvironmentVariable("WIN32_MOUSE_FIFO") == null)
+                Environment.SetEnvironmentVariable("WIN32_MOUSE_FIFO", Path.Combine(Path.GetTempPath(), "win32-mouse-" + pid + ".fifo"));
+            if (Environment.GetEnvironmentVariable("WIN32_MOUSE_LOG") == null)
+                Environment.SetEnvironmentVariable("WIN32_MOUSE_LOG", Path.Combine(Path.GetTempPath(), "win32-mouse-" + pid + ".log"));
+            Fifo = Environment.GetEnvironmentVariable("WIN32_MOUSE_FIFO");
+            Log = Environment.GetEnvironmentVariable("WIN32_MOUSE_LOG");
+        }
+
+        readonly FrmMain main;
+        readonly CommandForm cmd;
+        readonly XmlRW xml = new XmlRW();
+
+        public ProgramTests()
+        {
+            main = new FrmMain();
+            main.Show();
+            cmd = main.commandFrm;
+        }
+
+        public void Dispose()
+        {
+            cmd.RestoreKeyDefault();
+            Invoke(main, "picApply_Click");
+            main.Dispose();
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        static int LogLength() { return File.Exists(Log) ? File.ReadAllLines(Log).Length : 0; }
+
+        static List<string> LogSince(int start)
+        {
+            return File.ReadAllLines(Log).Skip(start).Where(l => !l.StartsWith("OUT 06 C4 01 01")).ToList();
+        }
+
+        static void Mouse(string command)
+        {
+            byte[] line = System.Text.Encoding.ASCII.GetBytes(command + "\n");
+            using (var f = new FileStream(Fifo, FileMode.Open, FileAccess.Write)) f.Write(line, 0, line.Length);
+        }
+
+        // A private handler of a form, run the way its click runs it; the message boxes it opens
+        // are answered with OK.
+        static object Invoke(object form, string method, params object[] args)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox) { f.DialogResult = DialogResult.OK; break; } };
+            t.Start();
+            try
+            {
+                MethodInfo m = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                return m.Invoke(form, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+            }
+            finally { t.Stop(); }
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void StartMakesTheDatabaseAndTheDefaultProfileAndTellsTheMouse()
+        {
+            string name = main.liCurrentLan[120];
+            Assert.Equal(main.liCurrentLan[0], main.Text);
+            Assert.Contains(name, new[] { xml.ReadDataBase(main.m_sDataBaseFileDir) }.Concat(xml.liConfigName));
+            xml.ReadConfigDetail(main.m_sXmlFolderDir + "\\" + name + ".xml");
+            Assert.Equal(name, xml.liConfigDetail[0]);
+            Assert.Equal(main._myHid.mousemodel.ToString(), xml.ReadCurMouseMode(main.m_sXmlFolderDir + "\\" + name + ".xml"));
+            xml.ReadKeys(cmd.m_sSeltCogDir);
+            Assert.Equal(10, xml.liKeyName.Count);
+        }
+
+        [Fact]
+        public void ApplySavesTheProfileAndSendsButtonsDpiAndWheel()
+        {
+            cmd.ReveData(0, 61, main.liCurrentLan[59], null);      // middle button: Ctrl+C
+            int start = LogLength();
+            Invoke(main, "picApply_Click");
+            List<string> sent = LogSince(start);
+            Assert.Contains("OUT 06 CB 21 06 01 00 00 00", sent);   // the middle button's hotkey
+            Assert.Contains(sent, l => l.StartsWith("OUT 06 C9"));  // DPI table and level
+            Assert.Contains(sent, l => l.StartsWith("OUT 06 C4 01 0"));  // wheel mode
+            xml.ReadKeys(cmd.m_sSeltCogDir);
+            Assert.Equal("61", xml.liKeyCode.Split(' ')[2]);
+            Assert.Equal(main.liCurrentLan[59], xml.liKeyName[2]);
+        }
+
+        [Fact]
+        public void MacroRecordedInSetHookFormIsStoredAndSentAsSteps()
+        {
+            CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
+            edit.Show();
+            SetHookForm hook = new SetHookForm(cmd.m_arrayKeyRecordList) { _mycommandFrm = cmd, _mycommandeditFrm = edit };
+            hook.Show();
+            string name = "macro" + DateTime.Now.Ticks;
+            Field<TextBox>(hook, "HookName").Text = name;
+            Invoke(hook, "btnStartStop_Click");
+            IntPtr key = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(global::ELTEDEX.Common.KeyMSG)));
+            foreach (int wParam in new[] { 0x100, 0x101 })    // what the keyboard hook reports for A down, A up
+            {
+                Marshal.StructureToPtr(new global::ELTEDEX.Common.KeyMSG { vkCode = 0x41 }, key, false);
+                Invoke(hook, "KeyboardHookProc_New", 0, wParam, key);
+                Thread.Sleep(30);
+            }
+            Marshal.FreeHGlobal(key);
+            Invoke(hook, "btnStartStop_Click");
+            Invoke(hook, "btnSure_Click");
+            edit.Close();
+
+            var stored = xml.FindHook(cmd.m_sSeltCogDir, name);
+            Assert.Equal(name, stored.HookName);
+            Assert.True(stored.hookWho.Count >= 2);
+            xml.ReadHooks(cmd.m_sSeltCogDir);
+            cmd.ReveData(0, global::ELTEDEX.Common.limit[5] + xml.liHookName.IndexOf(name), name, null);
+            int start = LogLength();
+            Invoke(main, "picApply_Click");
+            Assert.Contains(LogSince(start), l => l.StartsWith("OUT 06 CB 21 FC"));
+
+            string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
+            File.Delete(input);
+            Mouse("press 1");
+            Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x41"));
+            Assert.Contains("vk=0x41", File.ReadAllText(input));
+            xml.DeleteHook(cmd.m_sSeltCogDir, name);
+        }
+
+        [Fact]
+        public void TextButtonPastesItsText()
+        {
+            string path = cmd.m_sSeltCogDir;
+            string text = "text " + DateTime.Now.Ticks;
+            xml.WriteText(path, "t", text);
+            int index = xml.ReadTexts(path) - 1;
+            cmd.ReveData(0, global::ELTEDEX.Common.limit[6] + index, "t", null);
+            Invoke(main, "picApply_Click");
+            Mouse("press 1");
+            Pump(() => Clipboard.GetText() == text);
+            Assert.Equal(text, Clipboard.GetText());
+            xml.DeleteText(path, index);
+        }
+
+        [Fact]
+        public void OpenButtonOpensItsAddress()
+        {
+            // xdg-open hands the address to $BROWSER, here a script that writes it down.
+            string seen = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid().ToString("N"));
+            string browser = seen + ".sh";
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + seen + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            string path = cmd.m_sSeltCogDir;
+            string url = "http://localhost/" + Guid.NewGuid().ToString("N");
+            xml.WriteOpen(path, "o", url);
+            int index = xml.ReadOpens(path) - 1;
+            cmd.ReveData(0, global::ELTEDEX.Common.limit[7] + index, "o", null);
+            Invoke(main, "picApply_Click");
+            Mouse("press 1");
+            Pump(() => File.Exists(seen) && File.ReadAllText(seen).Trim().Length > 0);
+            Assert.Equal(url, File.ReadAllText(seen).Trim());
+            xml.DeleteOpen(path, index);
+            File.Delete(seen);
+            File.Delete(browser);
+        }
+    }
+}
