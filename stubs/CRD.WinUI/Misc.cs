@@ -11,8 +11,6 @@ namespace CRD.WinUI.Misc
     {
         private bool isMarginColor = true;
 
-        public ContextMenuStrip() { Renderer = new MarginRenderer(this); }
-
         public ContextMenuStrip(IContainer container) : base(container) { Renderer = new MarginRenderer(this); }
 
         [DefaultValue(true)]
