@@ -1517,6 +1517,13 @@ namespace ELTEDEX
 			this.chkPage.Checked = false;
 		}
 
+		public void SetLightData()
+		{
+			// The LED mode and the four DPI-level colours, as LedSet sends them.
+			byte[] DataOut = { 6, 0xcd, 8, FrmMain.FrmMy._myHid.CurLEDOpen, FrmMain.FrmMy._myHid.Color1, FrmMain.FrmMy._myHid.Color2, FrmMain.FrmMy._myHid.Color3, FrmMain.FrmMy._myHid.Color4 };
+			FrmMain.FrmMy._myHid.SetDataOut(DataOut);
+		}
+
 		public void RestoreWheelMode(int wheelmode)
 		{
 			this._setupData[0x11] = wheelmode;
