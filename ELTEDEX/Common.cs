@@ -295,21 +295,66 @@ namespace ELTEDEX
         }
         #endregion
 
-        #region software update check (completed by the update-check work)
-        public string ServerDriver = string.Empty;
+        #region software update check
+        /// <summary>
+        /// The update server's address, from the program's .config (appSettings "UpdateServer"). The
+        /// newest driver's description is the file DriverInfo.xml there.
+        /// </summary>
+        public static string UpdateServer = System.Configuration.ConfigurationManager.AppSettings["UpdateServer"];
+
+        /// <summary>The newest driver as the update server describes it (filled by CheckNewSoftVersion).</summary>
+        public DriverEntity ServerDriver = new DriverEntity();
+
+        /// <summary>The running driver's description, one value a line: name, version, release time, check for updates ("1").</summary>
         public List<string> driverInfroList = new List<string>();
 
-        /// <summary>The installed driver's information (Update folder); fills driverInfroList.</summary>
+        /// <summary>Reads the running driver's description (Update folder, DriverInfo.txt) into driverInfroList; empty when there is none.</summary>
         public string LoadNowDriverInfro()
         {
-            string path = (IsHighSystemVersion() ? UserUpdateFolderDir : UpdateFolderDir) + "\\DriverInfo.txt";
-            driverInfroList = File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();
+            string path = UpdateFolderDir + "\\DriverInfo.txt";
+            driverInfroList = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.UTF8)) : new List<string>();
             return string.Join(" ", driverInfroList.ToArray());
         }
 
+        /// <summary>
+        /// Fetches the newest driver's description from the update server into ServerDriver and tells
+        /// whether its version is higher than the running one's (false when the server can't be read).
+        /// </summary>
         public bool CheckNewSoftVersion()
         {
-            return false;
+            try
+            {
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(UpdateServer.TrimEnd('/') + "/DriverInfo.xml");
+                request.Timeout = 10000;
+                using (System.Net.WebResponse response = request.GetResponse())
+                using (Stream stream = response.GetResponseStream())
+                {
+                    ServerDriver = (DriverEntity)new System.Xml.Serialization.XmlSerializer(typeof(DriverEntity)).Deserialize(stream);
+                }
+                return CompareVersion(ServerDriver.driver_version, driverInfroList[1]) > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        //Compares two versions number by number ("1.10" is above "1.9"); a missing number counts as 0.
+        private static int CompareVersion(string a, string b)
+        {
+            char[] sep = "Vv. -_".ToCharArray();
+            string[] x = (a ?? string.Empty).Split(sep, StringSplitOptions.RemoveEmptyEntries);
+            string[] y = (b ?? string.Empty).Split(sep, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < Math.Max(x.Length, y.Length); i++)
+            {
+                long m = i < x.Length ? long.Parse(x[i]) : 0;
+                long n = i < y.Length ? long.Parse(y[i]) : 0;
+                if (m != n)
+                {
+                    return m.CompareTo(n);
+                }
+            }
+            return 0;
         }
         #endregion
     }

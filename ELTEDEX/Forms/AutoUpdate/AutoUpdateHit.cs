@@ -8,7 +8,7 @@ using ELTEDEX;
 namespace AutoUpdate
 {
     /// <summary>
-    /// 新版本提示：显示服务器上的新驱动（Common.ServerDriver），“下载”打开其下载地址。
+    /// 新版本提示：显示服务器上的新驱动（Common.ServerDriver），“下载”打开其下载地址（down_Url）。
     /// </summary>
     public class AutoUpdateHit : Form
     {
@@ -17,7 +17,7 @@ namespace AutoUpdate
         /// <summary>
         /// 服务器上最新驱动的说明（Common.ServerDriver）
         /// </summary>
-        public string ServerDriver { get; set; }
+        public DriverEntity ServerDriver { get; set; }
 
         public AutoUpdateHit()
         {
@@ -26,26 +26,15 @@ namespace AutoUpdate
 
         private void AutoUpdateHit_Load(object sender, EventArgs e)
         {
-            txtMemo.Text = ServerDriver;
-            btnDown.Enabled = !string.IsNullOrEmpty(DownUrl());
+            DriverEntity d = ServerDriver;
+            txtMemo.Text = "版本：" + d.driver_name + " " + d.driver_version + "\r\n发布时间：" + d.creat_Time + "\r\n\r\n" + d.driver_Memo;
+            btnDown.Enabled = !string.IsNullOrEmpty(d.down_Url);
         }
 
-        //说明中的下载地址
-        private string DownUrl()
-        {
-            foreach (string word in (ServerDriver ?? string.Empty).Split(new char[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                if (_myCommon.IsUrl(word))
-                {
-                    return word;
-                }
-            }
-            return null;
-        }
-
+        //下载：打开下载地址
         private void btnDown_Click(object sender, EventArgs e)
         {
-            _myCommon.OPenIE(DownUrl());
+            _myCommon.OPenIE(ServerDriver.down_Url);
             this.Close();
         }
 
