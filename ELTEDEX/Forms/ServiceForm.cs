@@ -45,7 +45,7 @@ namespace ELTEDEX
         /// </summary>
         private void btnUpdata_Click(object sender, EventArgs e)
         {
-            // 固件升级窗口 UpDateFrom(FrmMain.FrmMy._myHid) 在此打开（随固件升级部分加入）
+            new UpDateFrom(FrmMain.FrmMy._myHid).ShowDialog();
         }
 
         private void ServiceForm_MouseDown(object sender, MouseEventArgs e)
