@@ -41,7 +41,7 @@ namespace Tests.ELTEDEX
                     File.Delete(main.m_sXmlFolderDir + "\\" + name + ".xml");
                 }
             }
-            main.Dispose();
+            ProgramTests.Close(main);
         }
 
         static T Field<T>(object form, string name)

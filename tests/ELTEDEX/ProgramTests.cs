@@ -49,6 +49,17 @@ namespace Tests.ELTEDEX
         {
             cmd.RestoreKeyDefault();
             Invoke(main, "picApply_Click");
+            Close(main);
+        }
+
+        /// <summary>Ends a started FrmMain: its mouse reader stops (as at the program's exit), so it takes no later reports.</summary>
+        internal static void Close(FrmMain main)
+        {
+            if (main._myHid.myThread != null && main._myHid.myThread.IsAlive)
+            {
+                main._myHid.endthread = true;
+                main._myHid.myThread.Join();
+            }
             main.Dispose();
         }
 
