@@ -214,7 +214,7 @@ namespace ELTEDEX
             List<string> list = new List<string>();
             foreach (XmlElement e in Section(Load(path, "Config"), "Detail").SelectNodes("Item"))
             {
-                list.Add(e.InnerText);
+                list.Add(e.IsEmpty ? string.Empty : e.InnerText);
             }
             while (list.Count < DetailCount)
             {
@@ -230,7 +230,11 @@ namespace ELTEDEX
             sec.RemoveAll();
             foreach (string s in detail)
             {
-                Add(sec, "Item").InnerText = s ?? string.Empty;
+                XmlElement item = Add(sec, "Item");
+                if (!string.IsNullOrEmpty(s))
+                {
+                    item.InnerText = s;   // an empty item stays <Item />, which reads back as ""
+                }
             }
             Save(doc, path);
         }

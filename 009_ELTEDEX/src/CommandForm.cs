@@ -2139,18 +2139,9 @@ namespace ELTEDEX
             setinfo[4] = _conKeyVar[1] + " " + _conKeyVar[2] + " " + _conKeyVar[3] + " " + _conKeyVar[4] + " " + _conKeyVar[5];
             byte temp_minspeed = FrmMain.FrmMy.m_bdpilevel;
             setinfo[5] = temp_minspeed.ToString();
-            switch (FrmMain.FrmMy.m_brprate)
-            {
-                case 0x00:
-                    setinfo[6] = "1";
-                    break;
-                case 0x01:
-                    setinfo[6] = "2";
-                    break;
-                case 0x07:
-                    setinfo[6] = "4";
-                    break;
-            }
+            // The report-rate code as SetupForm sets it (its radio buttons' tags 1..4) and reads it
+            // back (SetRPRate).
+            setinfo[6] = FrmMain.FrmMy.m_brprate.ToString();
             _myXml.EditSetup(m_sSeltCogDir, setinfo);
         }
         #region"============"
