@@ -48,6 +48,7 @@ namespace Tests.ELTEDEX
         public void Dispose()
         {
             cmd.RestoreKeyDefault();
+            main.setupFrm.RestoreWheelMode(0);
             Invoke(main, "picApply_Click");
             Close(main);
         }
@@ -170,6 +171,22 @@ namespace Tests.ELTEDEX
             Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x41"));
             Assert.Contains("vk=0x41", File.ReadAllText(input));
             xml.DeleteHook(cmd.m_sSeltCogDir, name);
+        }
+
+        [Fact]
+        public void WheelSetToAHotKeySendsItsKeys()
+        {
+            cmd.ReveData(5, 61, main.liCurrentLan[59], null);      // wheel up: Ctrl+C, run by the program
+            main.setupFrm.RestoreWheelMode(2);                      // as CommandEditForm sets it for a wheel key
+            Invoke(main, "picApply_Click");
+            Pump(() => File.ReadAllLines(Log).Reverse().Take(3).Any(l => l.StartsWith("OUT 06 C4 01 01 00 00 01")));
+            string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
+            File.Delete(input);
+            Mouse("wheel up");
+            Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x43"));
+            string sent = File.ReadAllText(input);
+            Assert.Contains("vk=0x11", sent);
+            Assert.Contains("vk=0x43", sent);
         }
 
         [Fact]
