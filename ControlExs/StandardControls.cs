@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ControlExs
@@ -12,9 +13,14 @@ namespace ControlExs
     {
     }
 
-    /// <summary>The tab control of the main window and the help pages.</summary>
+    /// <summary>The tab control of the main window and the help pages: the forms switch its pages with
+    /// their own buttons, so it shows no tab headers and its pages fill it.</summary>
     public class TabControlEx : TabControl
     {
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, 0, Width, Height); }
+        }
     }
 
     /// <summary>The panel of the forms' style.</summary>

@@ -30,6 +30,7 @@ SIZES = {
     'btn': (102, 19), 'small': (32, 32), 'Hong': (16, 16),
     'DetailBtn': (120, 40), 'UpdataBtn': (120, 40), 'AddConfig': (120, 40), 'EditConfig': (120, 40),
     'PutinConfig': (120, 40), 'PutoutConfig': (120, 40), 'TextForm': (330, 330), 'SetOpenForm': (330, 330),
+    'Update': (460, 291), 'UpdateNoraml': (135, 40), 'UpdateHover': (135, 40), 'Process': (37, 37),
 }
 LED = {'Red': (220, 40, 40), 'Yellow': (230, 210, 40), 'Green': (40, 190, 60), 'Cyan': (40, 200, 210),
        'Blue': (40, 80, 220), 'Purple': (150, 60, 200), 'White': (235, 235, 235), 'Seven': (200, 120, 200)}
