@@ -26,13 +26,16 @@ namespace CRD.WinUI.Misc
 
             public MarginRenderer(ContextMenuStrip owner) { this.owner = owner; }
 
+            // The skin's dark menu colour, under the white item texts the forms give their menus.
+            private static readonly Color PlainBack = Color.FromArgb(38, 42, 50);
+
             // Without margin colour the whole menu is one plain colour: the image margin gets no shade.
             protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
             {
                 if (owner.IsMarginColor)
                     base.OnRenderToolStripBackground(e);
                 else
-                    using (Brush b = new SolidBrush(ColorTable.ToolStripDropDownBackground))
+                    using (Brush b = new SolidBrush(PlainBack))
                         e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
 
