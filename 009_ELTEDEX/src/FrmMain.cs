@@ -580,8 +580,8 @@ namespace ELTEDEX
                     this.BringToFront();
                     this.Activate();
                 }
-                // Every 1125 message, including 101, is passed on to OnMyCOSTOM as well.
-                OnMyCOSTOM(m);
+                // Every other 1125 message is passed on to OnMyCOSTOM.
+                else OnMyCOSTOM(m);
             }
             base.WndProc(ref m);
         }

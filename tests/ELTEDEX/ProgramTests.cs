@@ -120,6 +120,17 @@ namespace Tests.ELTEDEX
         }
 
         [Fact]
+        public void ShowMessageShowsTheHiddenWindow()
+        {
+            typeof(FrmMain).GetMethod("HideMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);   // the minimise button
+            Assert.False(main.Visible);
+            // What a second start posts to the running window (ProgramMain).
+            HIDClass.FileIO.PostMessage(HIDClass.FileIO.FindWindow(null, main.Text), 0x0465, 0, 101);
+            Pump(() => main.Visible);
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
         public void ApplySavesTheProfileAndSendsButtonsDpiAndWheel()
         {
             cmd.ReveData(0, 61, main.liCurrentLan[59], null);      // middle button: Ctrl+C
