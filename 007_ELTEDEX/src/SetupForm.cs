@@ -713,6 +713,7 @@ namespace ELTEDEX
 			this.picUp.MouseDown += new MouseEventHandler(this.picUp_MouseDown);
 			this.picUp.MouseLeave += new EventHandler(this.picUp_MouseLeave);
 			this.picUp.MouseUp += new MouseEventHandler(this.picUp_MouseUp);
+			this.timer.Tick += new EventHandler(this.timer_Tick);
 			this.chkdpi3.BackColor = Color.Transparent;
 			this.chkdpi3.Font = new Font("宋体", 9f, FontStyle.Regular);
 			this.chkdpi3.Location = new Point(0xf9, 0x1b5);
@@ -1686,6 +1687,17 @@ namespace ELTEDEX
 		{
 			this.CanAdd = false;
 			this.timer.Stop();
+		}
+
+		private void timer_Tick(object sender, EventArgs e)
+		{
+			// While an arrow is held, each tick steps the lines once more in the direction flag
+			// says (1 up, 2 down), within the 1 to 100 range of the MouseDown handlers.
+			int num = int.Parse(this.textBox.Text) + ((this.flag == 1) ? 1 : -1);
+			if ((num >= 1) && (num <= 100) && (this.flagbtn == 1))
+			{
+				this.textBox.Text = num.ToString();
+			}
 		}
 
 		private bool isnumeric(string itemvalue)

@@ -346,11 +346,11 @@ namespace ELTEDEX
 
             string mousespeedstr = _myXml.liSetupDetail[4];
             string[] mousespeedstr1 = mousespeedstr.Split(' ');
-            this._conKeyVar[1] = Convert.ToInt16(mousespeedstr1[0]);
-            this._conKeyVar[2] = Convert.ToInt16(mousespeedstr1[1]);
-            this._conKeyVar[3] = Convert.ToInt16(mousespeedstr1[2]);
-            this._conKeyVar[4] = Convert.ToInt16(mousespeedstr1[3]);
-            this._conKeyVar[5] = Convert.ToInt16(mousespeedstr1[4]);
+            this._conKeyVar[0] = Convert.ToInt16(mousespeedstr1[0]);
+            this._conKeyVar[1] = Convert.ToInt16(mousespeedstr1[1]);
+            this._conKeyVar[2] = Convert.ToInt16(mousespeedstr1[2]);
+            this._conKeyVar[3] = Convert.ToInt16(mousespeedstr1[3]);
+            this._conKeyVar[4] = Convert.ToInt16(mousespeedstr1[4]);
            FrmMain.FrmMy.m_bdpilevel = Convert.ToByte(_myXml.liSetupDetail[5]);
         }
 
@@ -1223,15 +1223,15 @@ namespace ELTEDEX
 
                 {
 
-                    if (_conKeyVar[1] >= 0 && _conKeyVar[2] >= 0 && _conKeyVar[3] >= 0)//鼠标速度
+                    if (_conKeyVar[0] >= 0 && _conKeyVar[1] >= 0 && _conKeyVar[2] >= 0)//鼠标速度
                     {
                         cmdOut[0] = 6;
                         cmdOut[1] = 0xC9;
-                        cmdOut[2] = (byte)_conKeyVar[1];
-                        cmdOut[3] = (byte)_conKeyVar[2];
-                        cmdOut[4] = (byte)_conKeyVar[3];
-                        cmdOut[5] = (byte)_conKeyVar[4];
-                        cmdOut[6] = (byte)_conKeyVar[5];
+                        cmdOut[2] = (byte)_conKeyVar[0];
+                        cmdOut[3] = (byte)_conKeyVar[1];
+                        cmdOut[4] = (byte)_conKeyVar[2];
+                        cmdOut[5] = (byte)_conKeyVar[3];
+                        cmdOut[6] = (byte)_conKeyVar[4];
                         string mode = _myXml.ReadCurMouseMode(m_sSeltCogDir);
                         if (mode == "1")
                         {
@@ -2136,7 +2136,7 @@ namespace ELTEDEX
             setinfo[2] = _conKeyVar[13].ToString();
             setinfo[3] = _conKeyVar[16].ToString();
             //鼠标速度，用空格间隔
-            setinfo[4] = _conKeyVar[1] + " " + _conKeyVar[2] + " " + _conKeyVar[3] + " " + _conKeyVar[4] + " " + _conKeyVar[5];
+            setinfo[4] = _conKeyVar[0] + " " + _conKeyVar[1] + " " + _conKeyVar[2] + " " + _conKeyVar[3] + " " + _conKeyVar[4];
             byte temp_minspeed = FrmMain.FrmMy.m_bdpilevel;
             setinfo[5] = temp_minspeed.ToString();
             // The report-rate code as SetupForm sets it (its radio buttons' tags 1..4) and reads it

@@ -1065,11 +1065,10 @@ namespace ELTEDEX
                 if (setupFrm != null)
                 {
                     commandFrm.LoadSetup(m_sCurConfigFile);//加载当前设置,一次性。
-                    // Copies entries 1..5 of _conKeyVar into _setupData; entry 0 is left as it
-                    // was.
+                    // Copies the five DPI codes, entries 0..4 of _conKeyVar, into _setupData.
                     for (int i = 0; i < 5; i++)
                     {
-                        setupFrm._setupData[i + 1] = commandFrm._conKeyVar[i + 1];
+                        setupFrm._setupData[i] = commandFrm._conKeyVar[i];
                     }
                     setupFrm.SetDPI(m_bdpilevel);
                     setupFrm.SetRPRate(1);

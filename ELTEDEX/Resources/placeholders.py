@@ -50,7 +50,13 @@ def size_of(name):
     return (16, 16)
 
 
+# The double-click test's three pictures differ, so that each double-click is seen.
+CLICK_TEST = {'DoubleClick1': (38, 42, 50), 'DoubleClick2': (40, 90, 150), 'DoubleClick3': (150, 80, 40)}
+
+
 def colour_of(name):
+    if name in CLICK_TEST:
+        return CLICK_TEST[name]
     for c, rgb in LED.items():
         if name.startswith(c) or name.startswith('gif' + c) or name.startswith(c + '_'):
             return rgb

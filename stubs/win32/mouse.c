@@ -339,6 +339,7 @@ static void init(void)
     unsigned char dpi[5] = {4, 6, 8, 0, 0};
     memcpy(m.dpi, dpi, 5);
     m.level = 1;
+    m.rate = 1; /* report-rate codes 1..4: 1000, 500, 250, 125 Hz */
     m.light = 1;
     for (int i = 0; i < 4; i++) m.colors[i] = i + 1;
     for (int b = 1; b <= 5; b++) { m.button[b][0] = 0x10 + b; }

@@ -146,6 +146,53 @@ namespace Tests.ELTEDEX
         }
 
         [Fact]
+        public void DpiTableOfTheTabIsSentKeptAndShownAgain()
+        {
+            SetupForm setup = main.setupFrm;
+            setup.RestoreSetupDefault();                                       // 500 1000 1500 2000
+            Invoke(setup, "chkdpi_Click", setup.chkdpi3, EventArgs.Empty);   // level 3
+            setup.trackBardpi1.Value = 9;                                      // 3000 DPI
+            Invoke(setup, "trackBardpi1_Scroll");
+            int start = LogLength();
+            Invoke(main, "picApply_Click");
+            string[] c9 = LogSince(start).Last(l => l.StartsWith("OUT 06 C9")).Split(' ');
+            Assert.Equal(new[] { "02", "04", "09", "08", "03" }, new[] { c9[3], c9[4], c9[5], c9[6], c9[8] });
+            xml.ReadSetUp(cmd.m_sSeltCogDir);
+            Assert.StartsWith("2 4 9 8 ", xml.liSetupDetail[4]);
+            Assert.Equal("3", xml.liSetupDetail[5]);
+
+            setup.RestoreSetupDefault();
+            cmd.LoadSetup(cmd.m_sSeltCogDir);      // what a start or a profile click reads
+            setup.Initdata(cmd._conKeyVar);
+            Assert.Equal(new[] { "500", "1000", "3000", "2000" }, new[] { setup.chkdpi1.Text, setup.chkdpi2.Text, setup.chkdpi3.Text, setup.chkdpi4.Text });
+            Assert.True(setup.chkdpi3.Checked);
+
+            setup.RestoreSetupDefault();           // the tab's Restore: level 4 shows 2000 and is sent as 2000
+            start = LogLength();
+            Invoke(main, "picApply_Click");
+            c9 = LogSince(start).Last(l => l.StartsWith("OUT 06 C9")).Split(' ');
+            Assert.Equal(new[] { "02", "04", "06", "08", "04" }, new[] { c9[3], c9[4], c9[5], c9[6], c9[8] });
+            Assert.Equal("2000", setup.chkdpi4.Text);
+        }
+
+        [Fact]
+        public void HeldWheelArrowKeepsStepping()
+        {
+            SetupForm setup = main.setupFrm;
+            setup.textBox.Text = "10";
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Invoke(setup, "picUp_MouseDown", Field<object>(setup, "picUp"), press);
+            Pump(() => int.Parse(setup.textBox.Text) >= 14);
+            Invoke(setup, "picUp_MouseUp", Field<object>(setup, "picUp"), press);
+            int held = int.Parse(setup.textBox.Text);
+            Assert.True(held >= 14);
+            Invoke(setup, "picDown_MouseDown", Field<object>(setup, "picDown"), press);
+            Pump(() => int.Parse(setup.textBox.Text) <= held - 4);
+            Invoke(setup, "picDown_MouseUp", Field<object>(setup, "picDown"), press);
+            Assert.True(int.Parse(setup.textBox.Text) <= held - 4);
+        }
+
+        [Fact]
         public void MacroRecordedInSetHookFormIsStoredAndSentAsSteps()
         {
             CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
