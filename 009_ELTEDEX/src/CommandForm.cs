@@ -1775,11 +1775,12 @@ namespace ELTEDEX
         private bool IsAppLock(string SeltConfigDir)
         {
             _myXml.ReadConfigDetail(SeltConfigDir);
-            string pname = _myXml.liConfigDetail[2];
             string isbnApp = _myXml.liConfigDetail[3];
 
             if (isbnApp == "1")
             {
+                //绑定程序的路径记在明细 AddConfigForm.AppItem 项，进程名是其文件名
+                string pname = System.IO.Path.GetFileNameWithoutExtension(_myXml.liConfigDetail[AddConfigForm.AppItem]);
                 System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
                 foreach (System.Diagnostics.Process pro in processes)
                 {

@@ -11,7 +11,8 @@ namespace ELTEDEX
 {
     /// <summary>
     /// 新增配置文件：输入名称，选择图标，可绑定一个程序。
-    /// 配置文件的明细沿用默认配置文件的各项（[0] 名称，[1] 图标，[3] 是否绑定程序），
+    /// 新配置文件是默认配置文件的副本（按键所用的文字、宏和快速打开随之带过来），
+    /// 明细中改写 [0] 名称，[1] 图标，[3] 是否绑定程序；
     /// 绑定程序的路径记在明细最后一项之后（AppItem）。
     /// </summary>
     public class AddConfigForm : Form
@@ -149,8 +150,8 @@ namespace ELTEDEX
                 return false;
             }
             string path = FrmMain.FrmMy.m_sXmlFolderDir + "\\" + name + ".xml";
-            _myXml.CreateConfigXML(path);
-            _myXml.ReadConfigDetail(FrmMain.FrmMy.m_sDefaultConfigFileDir);
+            File.Copy(FrmMain.FrmMy.m_sDefaultConfigFileDir, path, true);
+            _myXml.ReadConfigDetail(path);
             List<string> detail = _myXml.liConfigDetail;
             SetDetail(detail, name, m_sIcon, chkApp.Checked, txtApp.Text.Trim());
             _myXml.WriteConfigDetail(path, detail.ToArray());

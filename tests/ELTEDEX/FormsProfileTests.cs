@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -98,6 +100,57 @@ namespace Tests.ELTEDEX
             Add("T_New");
             xml.ReadDataBase(cmd.m_sDataBaseDir);
             Assert.Equal(1, xml.liConfigName.FindAll(n => n == "T_New").Count);
+        }
+
+        [Fact]
+        public void NewProfileHoldsTheTextsItsButtonsUse()
+        {
+            // The default profile's middle button pastes a text of that profile.
+            string file = main.m_sDefaultConfigFileDir;
+            byte[] saved = File.ReadAllBytes(file);
+            try
+            {
+                xml.WriteText(cmd.m_sSeltCogDir, "t", "new profile text");
+                cmd.ReveData(0, global::ELTEDEX.Common.limit[6] + xml.ReadTexts(cmd.m_sSeltCogDir) - 1, "t", null);
+                Click(main, "picApply_Click", DialogResult.OK);
+                Add("T_Buttons");
+                CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
+                edit.Show();
+                edit.Close();
+                int start = ProgramTests.LogLength();
+                Click(main, "picApply_Click", DialogResult.OK);
+                List<string> sent = ProgramTests.LogSince(start);
+                foreach (char button in "12345")   // a row for each button: CB <kind><button> ...
+                    Assert.Contains(sent, l => l.StartsWith("OUT 06 CB ") && l[11] == button);
+                ProgramTests.Mouse("press 1");
+                ProgramTests.Pump(() => Clipboard.GetText() == "new profile text");
+                Assert.Equal("new profile text", Clipboard.GetText());
+            }
+            finally { File.WriteAllBytes(file, saved); }
+        }
+
+        [Fact]
+        public void ButtonsOfAProfileBoundToARunningProgramCannotBeEdited()
+        {
+            Process program = Process.Start("sleep", "60");
+            try
+            {
+                AddConfigForm add = new AddConfigForm { _mycommandFrm = cmd };
+                add.Show();
+                Type(add, "txtName", "T_Bound");
+                Field<CheckBox>(add, "chkApp").Checked = true;
+                Type(add, "txtApp", "/bin/sleep");
+                Sure(add);
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox || f is CommandEditForm) { f.DialogResult = DialogResult.Cancel; break; } };
+                t.Start();
+                cmd.GetType().GetMethod("btnCommon_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(cmd, new object[] { Field<Control>(cmd, "btnMiddle"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                t.Stop();
+                Assert.Null(cmd.commandeditFrm);
+                Assert.NotNull(cmd.commandMsgBox);
+            }
+            finally { program.Kill(); }
         }
 
         [Fact]

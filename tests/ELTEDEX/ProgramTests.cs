@@ -64,7 +64,7 @@ namespace Tests.ELTEDEX
             main.Dispose();
         }
 
-        static void Pump(Func<bool> done)
+        internal static void Pump(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++)
             {
@@ -73,14 +73,14 @@ namespace Tests.ELTEDEX
             }
         }
 
-        static int LogLength() { return File.Exists(Log) ? File.ReadAllLines(Log).Length : 0; }
+        internal static int LogLength() { return File.Exists(Log) ? File.ReadAllLines(Log).Length : 0; }
 
-        static List<string> LogSince(int start)
+        internal static List<string> LogSince(int start)
         {
             return File.ReadAllLines(Log).Skip(start).Where(l => !l.StartsWith("OUT 06 C4 01 01")).ToList();
         }
 
-        static void Mouse(string command)
+        internal static void Mouse(string command)
         {
             byte[] line = System.Text.Encoding.ASCII.GetBytes(command + "\n");
             using (var f = new FileStream(Fifo, FileMode.Open, FileAccess.Write)) f.Write(line, 0, line.Length);
