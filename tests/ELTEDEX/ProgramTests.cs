@@ -53,7 +53,8 @@ namespace Tests.ELTEDEX
             Close(main);
         }
 
-        /// <summary>Ends a started FrmMain: its mouse reader stops (as at the program's exit), so it takes no later reports.</summary>
+        /// <summary>Ends a started FrmMain: its mouse reader stops and its device notifications end (as at the
+        /// program's exit), so it takes no later reports and leaves the stand-in's notification places free.</summary>
         internal static void Close(FrmMain main)
         {
             if (main._myHid.myThread != null && main._myHid.myThread.IsAlive)
@@ -61,6 +62,8 @@ namespace Tests.ELTEDEX
                 main._myHid.endthread = true;
                 main._myHid.myThread.Join();
             }
+            if (main._myHid.myDeviceDetected)
+                main._myHid.MyDeviceManagement.StopReceivingDeviceNotifications(main._myHid.deviceNotificationHandle);
             main.Dispose();
         }
 

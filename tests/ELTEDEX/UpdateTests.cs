@@ -49,7 +49,7 @@ namespace Tests.ELTEDEX
             server.Kill();
             server.WaitForExit();
             Directory.Delete(folder, true);
-            main.Dispose();
+            ProgramTests.Close(main);
         }
 
         // Clicks the update button and returns the first dialog that comes up (closed again) with its text.
