@@ -116,6 +116,7 @@ namespace Tests.ELTEDEX
                 Add("T_Buttons");
                 CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
                 edit.Show();
+                Assert.Equal("t", Field<ComboBox>(edit, "comboText").SelectedItem);   // the middle button's text
                 edit.Close();
                 int start = ProgramTests.LogLength();
                 Click(main, "picApply_Click", DialogResult.OK);
