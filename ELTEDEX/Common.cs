@@ -262,11 +262,12 @@ namespace ELTEDEX
                 || text.StartsWith("www.", StringComparison.OrdinalIgnoreCase);
         }
 
-        /// <summary>Opens a web address or a page in the browser (under Mono through xdg-open, which Mono's shell start does not use).</summary>
+        /// <summary>Opens a web address or a page in the browser (under Mono through xdg-open, which Mono's shell start does not use, given a file's path in the host's form).</summary>
         public void OPenIE(string url)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
+                if (!IsUrl(url)) url = url.Replace('\\', Path.DirectorySeparatorChar);
                 Process.Start("xdg-open", "\"" + url + "\"");
             }
             else

@@ -59,7 +59,7 @@ namespace Tests.ELTEDEX
         static void Type(Form form, string box, string text) { Field<Control>(form, box).Text = text; }
 
         // A button's click; message boxes the dialog opens are answered as they come.
-        static void Click(Form form, string handler, DialogResult answer = DialogResult.Cancel)
+        static void Click(Control form, string handler, DialogResult answer = DialogResult.Cancel)
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is global::ELTEDEX.MessageBox.MyMessageBox) { f.DialogResult = answer; break; } };
@@ -128,6 +128,23 @@ namespace Tests.ELTEDEX
                 Assert.Equal("new profile text", Clipboard.GetText());
             }
             finally { File.WriteAllBytes(file, saved); }
+        }
+
+        [Fact]
+        public void PrintOpensTheKeySheetItWrites()
+        {
+            string seen = ProgramTests.Browser();
+            Click(cmd, "btnPrint_Click");
+            ProgramTests.Pump(() => File.Exists(seen) && File.ReadAllText(seen).Trim().Length > 0);
+            string sheet = File.ReadAllText(seen).Trim();
+            Assert.Equal((main.m_sHtmlFolderDir + "\\KeyList.html").Replace('\\', '/'), sheet);
+            string html = File.ReadAllText(sheet);
+            Assert.Contains(System.Net.WebUtility.HtmlEncode(cmd.m_sSeltCogName), html);
+            xml.ReadKeys(cmd.m_sSeltCogDir);
+            for (int i = 0; i < 9; i++)
+                Assert.Contains(System.Net.WebUtility.HtmlEncode(xml.liKeyName[i]), html);
+            File.Delete(seen);
+            File.Delete(seen + ".sh");
         }
 
         [Fact]

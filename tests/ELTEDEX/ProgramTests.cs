@@ -265,15 +265,20 @@ namespace Tests.ELTEDEX
             xml.DeleteText(path, index);
         }
 
+        // xdg-open hands what it opens to $BROWSER, here a script that writes it down in the file returned.
+        internal static string Browser()
+        {
+            string seen = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(seen + ".sh", "#!/bin/sh\necho \"$1\" > " + seen + "\n");
+            Process.Start("chmod", "+x " + seen + ".sh").WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", seen + ".sh");
+            return seen;
+        }
+
         [Fact]
         public void OpenButtonOpensItsAddress()
         {
-            // xdg-open hands the address to $BROWSER, here a script that writes it down.
-            string seen = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid().ToString("N"));
-            string browser = seen + ".sh";
-            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + seen + "\n");
-            Process.Start("chmod", "+x " + browser).WaitForExit();
-            Environment.SetEnvironmentVariable("BROWSER", browser);
+            string seen = Browser();
             string path = cmd.m_sSeltCogDir;
             string url = "http://localhost/" + Guid.NewGuid().ToString("N");
             xml.WriteOpen(path, "o", url);
@@ -285,7 +290,7 @@ namespace Tests.ELTEDEX
             Assert.Equal(url, File.ReadAllText(seen).Trim());
             xml.DeleteOpen(path, index);
             File.Delete(seen);
-            File.Delete(browser);
+            File.Delete(seen + ".sh");
         }
     }
 }
