@@ -51,7 +51,7 @@ def size_of(name):
 
 
 # The double-click test's three pictures differ, so that each double-click is seen.
-CLICK_TEST = {'DoubleClick1': (38, 42, 50), 'DoubleClick2': (40, 90, 150), 'DoubleClick3': (150, 80, 40)}
+CLICK_TEST = {'DoubleClick1': (60, 140, 80), 'DoubleClick2': (40, 90, 150), 'DoubleClick3': (150, 80, 40)}
 
 
 def colour_of(name):
