@@ -180,9 +180,10 @@ namespace ELTEDEX
             if (rdOpen.Checked)
             {
                 PictureBoxEx piccolor = sender as PictureBoxEx;
-                if (piccolorEx.Name != piccolor.Name)
+                if (piccolorEx == null || piccolorEx.Name != piccolor.Name)
                 {
-                    piccolorEx.Size = new Size(18, 18);
+                    if (piccolorEx != null)
+                        piccolorEx.Size = new Size(18, 18);
                     CurLEDIndex = Convert.ToByte(piccolor.Tag);
                     _mycommandFrm.picGif.Tag = CurLEDIndex;
                     piccolor.Size = new Size(22, 22);
@@ -210,7 +211,7 @@ namespace ELTEDEX
         {
             // SetLightData assigns CurLEDOpen again for G200 and G61, and CurLEDWheelOpen again
             // for G200. Only other mouse types keep the values set here.
-            if (rdOpen.Checked)
+            if (ropenLed.Checked)
             {
                 FrmMain.FrmMy._myHid.CurLEDOpen = 0x00;
             }
