@@ -103,6 +103,7 @@ namespace ELTEDEX
                 // Device search and flashing run on a separate thread so the dialog stays
                 // responsive during the long waits.
                 Find = new Thread(new ThreadStart(FindDevice));
+                Find.IsBackground = true;
                 Find.Start();
             }
             if (MyHid.endthread != true && MyHid.isMouseUpdate != true)
@@ -116,6 +117,7 @@ namespace ELTEDEX
                     this.labFW.Visible = false;
                     fName = Application.StartupPath + "\\FW MG623U-C-B LORLARA V1.1.dld";
                     Find = new Thread(new ThreadStart(FindDevice));
+                    Find.IsBackground = true;
                     Find.Start();
                 }
             }
@@ -180,6 +182,7 @@ namespace ELTEDEX
                 this.labFW.Visible = false;
                 fName = FOpenDlg.FileName;
                 Find = new Thread(new ThreadStart(FindDevice));
+                Find.IsBackground = true;
                 Find.Start();
             }
         }
@@ -192,14 +195,23 @@ namespace ELTEDEX
             try
             {
                 // The flag is set again on the worker thread before switching modes. Any exception
-                // is swallowed, so a failure simply ends the thread.
+                // ends the thread and is reported on the UI thread.
                 MyHid.IsAppClickFWUpdate = true;
 
                 SetUpDateMode();
             }
             catch (System.Exception ex)
             {
-
+                Debug.WriteLine(ex.Message);
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new EventHandler(delegate
+                    {
+                        this.picturePro.Visible = false;
+                        this.btnUp.Enabled = true;
+                        new MessageBoxEx("Upgrade failed!", 2).ShowDialog();
+                    }));
+                }
             }
         }
         private int UpdateFirmware(String fName, String devicePath)
@@ -265,6 +277,8 @@ namespace ELTEDEX
                     // poll sees a fresh enumeration.
                     if (_hidDevices.Count > 0 && _hidDevice == null)
                     {
+                        _cyDevices.Dispose();
+                        _hidDevices.Dispose();
                         _cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, new App_PnP_Callback(PnPCyUSBEventHandler));
                         _hidDevices = new USBDeviceList(CyConst.DEVICES_HID, new App_PnP_Callback(PnPHIDEventHandler));
                     }
@@ -467,7 +481,9 @@ namespace ELTEDEX
             // the device as it re-enumerates.
             _cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, new App_PnP_Callback(PnPCyUSBEventHandler));
             _hidDevices = new USBDeviceList(CyConst.DEVICES_HID, new App_PnP_Callback(PnPHIDEventHandler));
-            SetUpDateMode();
+            Find = new Thread(new ThreadStart(FindDevice));
+            Find.IsBackground = true;
+            Find.Start();
             btnClose.Visible = false;
             this.labMouseUpdaeStrut.Visible = true;
             this.labMouseUpdaeStrut.ForeColor = Color.Red;
