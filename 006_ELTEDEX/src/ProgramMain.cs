@@ -34,8 +34,8 @@ internal static class ProgramMain
 			foreach (Process process in array)
 			{
 				// Only a copy started from the same executable path counts; same-named processes
-				// elsewhere are ignored. Slashes are normalized so the paths compare equal.
-				if (process.Id != currentProcess.Id && Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule!.FileName)
+				// elsewhere are ignored. Both paths come from the process main modules so they compare alike.
+				if (process.Id != currentProcess.Id && currentProcess.MainModule!.FileName == process.MainModule!.FileName)
 				{
 					return process;
 				}
