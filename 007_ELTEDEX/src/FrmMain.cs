@@ -582,9 +582,9 @@ namespace ELTEDEX
         /// </summary>
         private void FindStartAppAfter()
         {
-            // Runs on its own thread for the life of the process. The catch sits outside the loop,
-            // so any exception ends the loop for good. One example is index pointing past a
-            // shortened UseAppList.
+            // Runs on its own thread for the life of the process. An exception in one pass is
+            // caught inside the loop, index is reset to 0 and the next pass runs. One example is
+            // index pointing past a shortened UseAppList.
             try
             {
                 Process[] ak;
@@ -596,6 +596,8 @@ namespace ELTEDEX
                 int index = 0;
                 while (true)
                 {
+                    try
+                    {
                     if (ok && UseAppList.Count > 0 && _myHid.myDeviceDetected)
                     {
                         do
@@ -605,7 +607,7 @@ namespace ELTEDEX
                             ak = Process.GetProcessesByName(UseAppList[index].AppPathName);
                             if (ak.Length > 0)
                             {
-                                IntPtr id = ak[0].Handle;
+                                IntPtr id = ak[0].MainWindowHandle;
                                 if (id.ToInt32() == FrmMain.GetForegroundWindow().ToInt32())
                                 {
                                     ak[0].Exited += myProcess_Exited;
@@ -635,6 +637,11 @@ namespace ELTEDEX
                             // is watched; each pass waits 400 ms.
                             Thread.Sleep(400);
                         } while (ak.Length <= 0 && UseAppList.Count > 1);
+                    }
+                    }
+                    catch (System.Exception)
+                    {
+                        index = 0;
                     }
                     Thread.Sleep(400);
                 }
@@ -872,9 +879,9 @@ namespace ELTEDEX
                 //设置当前Form,要接收 WM_DEVICECHANGE 消息
                 _myHid.OnDeviceChange(m);
             }
-            // Each test is a separate if, and every 0x0465 message also reaches OnMyCOSTOM below,
-            // so an LParam handled here may be handled again there. base.WndProc runs for every
-            // message, including these.
+            // Each test is a separate if, and every 0x0465 message except LParam 101 also reaches
+            // OnMyCOSTOM below, so an LParam handled here may be handled again there. base.WndProc
+            // runs for every message, including these.
             if (m.Msg == 0x0465)    //固件更新及自定义消息
             {
                 // SendCloseData runs before Kill so the device gets its reports while the process
@@ -916,7 +923,10 @@ namespace ELTEDEX
                     }
                     ShowMainForm();
                 }
-                OnMyCOSTOM(m);
+                if (m.LParam.ToInt32() != 101)
+                {
+                    OnMyCOSTOM(m);
+                }
             }
             base.WndProc(ref m);
         }
@@ -1165,13 +1175,13 @@ namespace ELTEDEX
         /// <summary>
         /// a goes into the high 16 bits and b into the low 16. Callers pass (Y, X), so X ends up in
         /// the low word. Example: X = 100, Y = 200 gives (200 &lt;&lt; 16) | 100 = 13107300.
-        /// Convert.ToUInt16 throws OverflowException for values below 0 or above 65535, such as a
-        /// cursor on a monitor left of the primary one.
+        /// Each value keeps only its low 16 bits, so a negative coordinate, such as a cursor on a
+        /// monitor left of the primary one, is packed as its 16-bit two's complement.
         /// </summary>
         private int MAKELONG(int a, int b)
         {
-            ushort dwLo = Convert.ToUInt16(a);
-            ushort dwHi = Convert.ToUInt16(b);
+            ushort dwLo = unchecked((ushort)a);
+            ushort dwHi = unchecked((ushort)b);
             int curtl = ((dwLo) << 16) | dwHi;
             return curtl;
         }
