@@ -1604,7 +1604,12 @@ namespace ELTEDEX
 			this.flagbtn = int.Parse(ex.Tag.ToString());
 			this.CanAdd = true;
 			this.flag = 2;
-			int num = int.Parse(this.textBox.Text) - 1;
+			int current;
+			if (!int.TryParse(this.textBox.Text, out current))
+			{
+				return;
+			}
+			int num = current - 1;
 			// The lower bound of 1 matches the 1 to 100 range textBox_TextChanged accepts.
 			if (num >= 1)
 			{
@@ -1652,7 +1657,12 @@ namespace ELTEDEX
 			this.flagbtn = int.Parse(ex.Tag.ToString());
 			this.CanAdd = true;
 			this.flag = 1;
-			int num = int.Parse(this.textBox.Text) + 1;
+			int current;
+			if (!int.TryParse(this.textBox.Text, out current))
+			{
+				return;
+			}
+			int num = current + 1;
 			// The upper bound of 100 matches the range textBox_TextChanged accepts.
 			if (num <= 100)
 			{
