@@ -840,8 +840,8 @@ namespace ELTEDEX
             }
 
             // For code 100 the close report is sent and the process is killed before OnMyCOSTOM
-            // runs, so OnMyCOSTOM never sees that code from here. Every other LParam is passed on
-            // to it.
+            // runs, so OnMyCOSTOM never sees that code from here. Code 101 shows the window and
+            // is not passed on; every other LParam is passed on to it.
             if (m.Msg == 1125)//USB重启
             {
                 if (m.LParam.ToInt32() == 100)
@@ -860,7 +860,10 @@ namespace ELTEDEX
                     this.BringToFront();
                     this.Activate();
                 }
-                OnMyCOSTOM(m);
+                else
+                {
+                    OnMyCOSTOM(m);
+                }
             }
 
             base.WndProc(ref m);
@@ -966,13 +969,13 @@ namespace ELTEDEX
 
         /// <summary>
         /// Packs a into the high word and b into the low word. For a = 300 and b = 200 the result
-        /// is 0x012C00C8, that is 19661000. Both values must lie within 0 to 65535, because
-        /// Convert.ToUInt16 throws OverflowException outside that range.
+        /// is 0x012C00C8, that is 19661000. Only the low 16 bits of each value are kept, so
+        /// negative coordinates are packed as signed words.
         /// </summary>
         private int MAKELONG(int a, int b)
         {
-            ushort aaa = Convert.ToUInt16(a);
-            ushort bbb = Convert.ToUInt16(b);
+            ushort aaa = unchecked((ushort)a);
+            ushort bbb = unchecked((ushort)b);
             int retVal = (aaa << 16 | bbb);
             return retVal;
         }
