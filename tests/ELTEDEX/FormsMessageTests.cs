@@ -45,7 +45,7 @@ namespace Tests.ELTEDEX
             try
             {
                 using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 8)) b.Save(img);
-                File.WriteAllText(path, string.Format(News, img));
+                File.WriteAllText(path, string.Format(News, Convert.ToBase64String(File.ReadAllBytes(img))));
                 FrmMessageList list = new FrmMessageList();
                 list.Show();
                 View(list, "T_Link");

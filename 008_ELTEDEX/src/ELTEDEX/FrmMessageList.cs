@@ -149,6 +149,8 @@ namespace ELTEDEX
                 filePath = driverPath + @"\UpdateFile\TaskNews.xml";
             else
                 filePath = AppDomain.CurrentDomain.BaseDirectory + @"\DataFile\UpdateFile\TaskNews.xml";
+            if (!System.IO.File.Exists(filePath))
+                return;
             XmlDocument soapXML = new XmlDocument();
             // With no resolver, external DTDs or entities referenced by the file are not fetched.
             soapXML.XmlResolver = null;
@@ -199,7 +201,7 @@ namespace ELTEDEX
                     taskEntity.Base64Img = entity.MessageBase64Img;
                     if (!string.IsNullOrEmpty(taskEntity.Base64Img))
                     {
-                        taskEntity.img = Image.FromFile(taskEntity.Base64Img);
+                        taskEntity.img = Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String(taskEntity.Base64Img)));
                     }
                     taskEntity.TaskType = entity.MessageType;
                     taskEntity.creatTime = entity.ReceviceTime;
