@@ -376,7 +376,7 @@ namespace ELTEDEX
                 case 1:
                     if (FrmMain.FrmMy._myHid.mousemodel == 1)
                     {
-                        webTwo.Navigate(HelpFolderDir + @"\3_FS600.html");
+                        webTwo.Navigate(HelpFolderDir + @"\2_ELTEDEX.html");
                     }
                     else
                     {
@@ -403,7 +403,7 @@ namespace ELTEDEX
                 case 5:
                     if (FrmMain.FrmMy._myHid.mousemodel == 1)
                     {
-                        webSix.Navigate(HelpFolderDir + @"\7_ELTEDEX.html");
+                        webSix.Navigate(HelpFolderDir + @"\6_ELTEDEX.html");
                     }
                     else
                     {
@@ -476,6 +476,7 @@ namespace ELTEDEX
             string searchText = txtSearch.Text.Trim();
             if (searchText == "")
                 return;
+            document = (mshtml.IHTMLDocument2)((WebBrowser)tabControlEx.SelectedTab.Controls[0]).Document.DomDocument;
             // A non-empty selection is the match selected last time. The range is collapsed to its
             // start and moved on one character, so the next click finds the following match
             // instead of the same one.
