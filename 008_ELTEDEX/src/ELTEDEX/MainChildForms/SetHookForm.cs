@@ -559,6 +559,7 @@ namespace ELTEDEX.MainChildForms
         private void SetListItem()
         {
             cmdList.Clear();
+            EventCount = 0;
             listBoxEx.Items.Clear();
             m_Builder = new StringBuilder();
             CmdHookWholeEntity hookWhole = _myXml.FindHook(ExConfigXMLDir, comboHook.SelectedItem.ToString());
@@ -799,12 +800,11 @@ namespace ELTEDEX.MainChildForms
             {
                 if ((HookName.Text.Length > 0 || comboHook.SelectedIndex != -1))
                 {
-                    // When isVersion is set, stopping leaves the hook installed. It is removed
-                    // later by HookStartShop, Clear, Close or a mode change, and otherwise it is
-                    // removed here.
+                    // Stopping removes the hook in both cases.
                     if (FrmMain.FrmMy._myHid.isVersion)
                     {
                         listBoxEx.canDoubleClick = true;
+                        _myCommon.UnInsertHook();
                     }
                     else
                     {
@@ -1372,10 +1372,14 @@ namespace ELTEDEX.MainChildForms
         /// </summary>
         private void btnSure_Click(object sender, EventArgs e)
         {
-            // HookStartShop must run before CompareSendData and before validation. It appends the
-            // final entity together with a 0 ms delay row, which keeps one delay row per entity
-            // for CompareSendData. It also removes the keyboard hook.
-            HookStartShop();
+            // In create mode, or after a recording, HookStartShop must run before CompareSendData
+            // and before validation. It appends the final entity together with a 0 ms delay row,
+            // which keeps one delay row per entity for CompareSendData. It also removes the
+            // keyboard hook, which is otherwise removed here.
+            if (rbtnNew.Checked || EventCount > 0)
+                HookStartShop();
+            else
+                _myCommon.UnInsertHook();
             CompareSendData();
             if (rbtnNew.Checked)
             {
@@ -1408,6 +1412,10 @@ namespace ELTEDEX.MainChildForms
                            this.Close();
                     }
                 }
+                else
+                {
+                    return;
+                }
             }
             else
             {
@@ -1430,7 +1438,7 @@ namespace ELTEDEX.MainChildForms
                     }
                     // EditHook writes only when the rebuilt text differs from the text SetListItem
                     // built.
-                    if(!m_Builder.Equals(vs))
+                    if(m_Builder.ToString() != vs.ToString())
                     {
                         _myXml.EditHook(ExConfigXMLDir, comboHook.Text, cmdList);
                     }
