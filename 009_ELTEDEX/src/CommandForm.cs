@@ -727,6 +727,10 @@ namespace ELTEDEX
                 case 145: key = 71; break; //scrolllock
                 case 19: key = 72; break; //pause
             }
+            if (ConvertToSpecialIndex(tem) != 0)
+            {
+                returnKey = 0x8000 | ConvertToSpecialIndex(tem);
+            }
             returnKey = returnKey | key;
             return returnKey;
 
@@ -904,7 +908,7 @@ namespace ELTEDEX
                                             b = (byte)(b | c);
                                             c = 0x00;
                                         }
-                                        if (c != 0)
+                                        if (c != 0 && 4 + a < cmdOut.Length)
                                         {
                                             cmdOut[4 + a] = c;
                                             a++;
