@@ -701,6 +701,7 @@ namespace ELTEDEX.MainChildForms
                     listBoxEx.canDoubleClick = false;
 
                     hkKeyRecordList.Clear();
+                    hooktext = string.Empty;
                     // Any hook already installed is removed first, so a new start never installs a
                     // second hook on top of it.
                     _myCommon.UnInsertHook();
@@ -840,7 +841,7 @@ namespace ELTEDEX.MainChildForms
             {
                 // Auto-repeat sends key-downs for a held key again and again. Only the first one
                 // is recorded, until the key-up clears isKeyPress.
-                if (KMSG.vkCode == keyCode && isKeyPress == true)    //解决长按键向下key_down无限添加bug
+                if (((KMSG.vkCode == 13 && KMSG.flags == 1) ? 108 : KMSG.vkCode) == keyCode && isKeyPress == true)    //解决长按键向下key_down无限添加bug
                     return 0;
                 // Entries are only added while cmdList holds 8 or fewer. A key-down that adds a
                 // delay can still take the count to 9.
@@ -1169,6 +1170,7 @@ namespace ELTEDEX.MainChildForms
             else
             {
                 hkKeyRecordList.Clear();
+                hooktext = string.Empty;
                 normalpresscount = 0;
                 keypresscount = 0;
             }
@@ -1217,7 +1219,7 @@ namespace ELTEDEX.MainChildForms
                 {
                     cmd.cmdSleep = templist[index];
                 }
-                if (HookName.Text.Length > 0)
+                if (rbtnNew.Checked && HookName.Text.Length > 0)
                 {
                     if (cmd.cmdName != HookName.Text.ToString())
                     {
@@ -1343,7 +1345,7 @@ namespace ELTEDEX.MainChildForms
                         }
                         // m_Builder is set in Edit mode, because a selection always runs
                         // SetListItem and isCmdExist requires a selection.
-                        if (!m_Builder.Equals(innerStr))
+                        if (m_Builder.ToString() != innerStr.ToString())
                         {
                             _myXml.EditHook(DeviceXMLDir, comboHook.Text, cmdList);
                         }
