@@ -1196,6 +1196,7 @@ namespace ELTEDEX.MainChildForms
             this._myCommon.UnInsertHook();
             this.listBoxEx.Items.Clear();
             this._myCommon.UnInsertHook();
+            this.isStopLastTime = false;
             this.normalpresscount = 0;
             this.SpecialKeypresscount = 0;
             if (this.btnStartStop.Text == FrmMain.FrmMy.liCurrentLan[91])
@@ -1391,8 +1392,8 @@ namespace ELTEDEX.MainChildForms
         }
 
         /// <summary>
-        /// Only when openType is set is the hook removed and the edit form told when no macros
-        /// exist.
+        /// The hook is always removed. Only when openType is set is the edit form told when no
+        /// macros exist.
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
@@ -1411,6 +1412,7 @@ namespace ELTEDEX.MainChildForms
                         this._mycommandeditFrm.ReceveExData(0, -1);
                     }
             }
+            this._myCommon.UnInsertHook();
             this.Close();
         }
 
