@@ -121,24 +121,30 @@ namespace Arm7
 
         private void readSettingValue()
         {
+            string portName = "";
+            string pwd = "";
+            this.Invoke((MethodInvoker)delegate { portName = this.cmbPort.Text; pwd = this.txtPwd.Text.Trim(); });
             if (!this.spArm7.IsOpen)
             {
                 string sReceive = "";
 
-                this.spArm7.PortName = this.cmbPort.Text;
+                this.spArm7.PortName = portName;
                 try
                 {
                     this.spArm7.Open();
                 }
                 catch (Exception ex)
                 {
-                    rbomnubtnOK.Enabled = true;
-                    rbomnubtnOK.ForeColor = Color.DarkBlue;
-                    pnWait.Visible = false;
-                    if (isNoModer == false)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        this.pnModel.Visible = true;
-                    }
+                        rbomnubtnOK.Enabled = true;
+                        rbomnubtnOK.ForeColor = Color.DarkBlue;
+                        pnWait.Visible = false;
+                        if (isNoModer == false)
+                        {
+                            this.pnModel.Visible = true;
+                        }
+                    });
                     MessageBox.Show(this.loadHelp.ini.ReadValue("LoadingForm", "portOccupiedText"), this.loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.backgroundWorker1.CancelAsync();
                     System.Diagnostics.Debug.WriteLine("错误信息:" + ex.Message);
@@ -153,19 +159,22 @@ namespace Arm7
                 {
                     //send Login
                     ReceiveBuff = "";
-                    spArm7.Write("FACID" + "," + this.txtPwd.Text.Trim() + "," + "READPARA;");  // Login
+                    spArm7.Write("FACID" + "," + pwd + "," + "READPARA;");  // Login
                 }
                 else
                 {
                     this.backgroundWorker1.CancelAsync();
-                    this.pnWait.Visible = false;
-                    this.pnWait.BringToFront();
-                    if (isNoModer == false)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        this.pnModel.Visible = true;
-                    }
-                    this.rbomnubtnOK.Enabled = true;
-                    this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                        this.pnWait.Visible = false;
+                        this.pnWait.BringToFront();
+                        if (isNoModer == false)
+                        {
+                            this.pnModel.Visible = true;
+                        }
+                        this.rbomnubtnOK.Enabled = true;
+                        this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                    });
                     spArm7.Close();
                     MessageBox.Show(this.loadHelp.ini.ReadValue("LoadingForm", "isNoProductMsgText"), this.loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -176,7 +185,7 @@ namespace Arm7
                 for(i=0;i<5000000;i++)
                 {
                     //接收数据
-                    sReceive = ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID,123456,READPARA", "").Replace("\r", "").Trim();
+                    sReceive = ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID," + pwd + ",READPARA", "").Replace("\r", "").Trim();
                     System.Diagnostics.Debug.WriteLine("Login收到信息," + Convert.ToString(i) + ":" + sReceive);
                     if (sReceive.ToLower().IndexOf("ok!") >= 0)
                     {
@@ -189,22 +198,28 @@ namespace Arm7
                 if (isTrue)
                 {
                     //打开主界面窗体
-                    password = this.txtPwd.Text.Trim();
+                    password = pwd;
                     ConfigInformation = sReceive.Replace("\r", "").Replace("ok!", "").Trim();
                     LoadingForm.OpenMainForm otestForm = new LoadingForm.OpenMainForm(this.openForm);
                     this.Invoke(otestForm);
                 }
                 else
                 {
-                    this.pnWait.Visible = false;
-                    if (isNoModer == false)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        this.pnModel.Visible = true;
-                    }
+                        this.pnWait.Visible = false;
+                        if (isNoModer == false)
+                        {
+                            this.pnModel.Visible = true;
+                        }
+                    });
                     this.backgroundWorker1.CancelAsync();
                     spArm7.Close();
-                    this.rbomnubtnOK.Enabled = true;
-                    this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.rbomnubtnOK.Enabled = true;
+                        this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                    });
                     MessageBox.Show(this.loadHelp.ini.ReadValue("LoadingForm", "isNoProductMsgText"), this.loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
@@ -212,8 +227,11 @@ namespace Arm7
             else
             {
                 this.backgroundWorker1.CancelAsync();
-                this.rbomnubtnOK.Enabled = true;
-                this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.rbomnubtnOK.Enabled = true;
+                    this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                });
                 MessageBox.Show(this.loadHelp.ini.ReadValue("LoadingForm", "portIsOpenText"), this.loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
