@@ -1211,13 +1211,13 @@ namespace ELTEDEX
 
         private int MAKELONG(int a, int b)
         {
-            UInt16 low = Convert.ToUInt16(a);
-            UInt16 high = Convert.ToUInt16(b);
+            UInt16 low = unchecked((UInt16)a);
+            UInt16 high = unchecked((UInt16)b);
             // MAKELONG puts a in the high word and b in the low word, the reverse of the Win32
             // macro's argument order. Callers pass (Y, X), so X lands in the low word, as
             // WM_MOUSEWHEEL expects. Example: X=300, Y=200 gives (200 << 16) | 300 = 13107500.
-            // Both arguments must lie in 0..65535, because Convert.ToUInt16 throws
-            // OverflowException outside that range.
+            // Only the low 16 bits of each argument are kept, so a negative coordinate, such as a
+            // cursor on a monitor left of or above the primary one, is packed as a signed word.
             int val = (int)((low << 16) | high);  // high和low在此相互转换
             return val;
         }
