@@ -193,6 +193,25 @@ namespace Tests.ELTEDEX
             Pump(() => int.Parse(setup.textBox.Text) <= held - 4);
             Invoke(setup, "picDown_MouseUp", Field<object>(setup, "picDown"), press);
             Assert.True(int.Parse(setup.textBox.Text) <= held - 4);
+            setup.textBox.Text = "";                // a cleared box: the arrows leave it as it is
+            Invoke(setup, "picUp_MouseDown", Field<object>(setup, "picUp"), press);
+            Invoke(setup, "picUp_MouseUp", Field<object>(setup, "picUp"), press);
+            Assert.Equal("", setup.textBox.Text);
+        }
+
+        // Starts a recording, hands the keyboard hook proc each (virtual key, message) pair, and stops.
+        static void Record(SetHookForm hook, string proc, int flags, params int[] keys)
+        {
+            Invoke(hook, "btnStartStop_Click");
+            IntPtr key = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(global::ELTEDEX.Common.KeyMSG)));
+            for (int i = 0; i < keys.Length; i += 2)
+            {
+                Marshal.StructureToPtr(new global::ELTEDEX.Common.KeyMSG { vkCode = keys[i], flags = flags }, key, false);
+                Invoke(hook, proc, 0, keys[i + 1], key);
+                Thread.Sleep(30);
+            }
+            Marshal.FreeHGlobal(key);
+            Invoke(hook, "btnStartStop_Click");
         }
 
         [Fact]
@@ -204,18 +223,8 @@ namespace Tests.ELTEDEX
             hook.Show();
             string name = "macro" + DateTime.Now.Ticks;
             Field<TextBox>(hook, "HookName").Text = name;
-            Invoke(hook, "btnStartStop_Click");
-            IntPtr key = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(global::ELTEDEX.Common.KeyMSG)));
-            foreach (int wParam in new[] { 0x100, 0x101 })    // what the keyboard hook reports for A down, A up
-            {
-                Marshal.StructureToPtr(new global::ELTEDEX.Common.KeyMSG { vkCode = 0x41 }, key, false);
-                Invoke(hook, "KeyboardHookProc_New", 0, wParam, key);
-                Thread.Sleep(30);
-            }
-            Marshal.FreeHGlobal(key);
-            Invoke(hook, "btnStartStop_Click");
+            Record(hook, "KeyboardHookProc_New", 0, 0x41, 0x100, 0x41, 0x101);    // A down, A up
             Invoke(hook, "btnSure_Click");
-            edit.Close();
 
             var stored = xml.FindHook(cmd.m_sSeltCogDir, name);
             Assert.Equal(name, stored.HookName);
@@ -231,7 +240,43 @@ namespace Tests.ELTEDEX
             Mouse("press 1");
             Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x41"));
             Assert.Contains("vk=0x41", File.ReadAllText(input));
+
+            // Edited with a name left in the hidden name box, numpad Enter held down (its key-down
+            // repeats): the macro keeps its name, and the held key is one press, as A was.
+            hook = new SetHookForm(cmd.m_arrayKeyRecordList) { _mycommandFrm = cmd, _mycommandeditFrm = edit };
+            hook.Show();
+            Field<TextBox>(hook, "HookName").Text = "other";
+            Field<RadioButton>(hook, "rbtnEdit").Checked = true;
+            Field<ComboBox>(hook, "comboHook").SelectedItem = name;
+            Record(hook, "KeyboardHookProc_New", 1, 13, 0x100, 13, 0x100, 13, 0x101);
+            Invoke(hook, "btnSure_Click");
+            edit.Close();
+            var edited = xml.FindHook(cmd.m_sSeltCogDir, name);
+            Assert.Equal(stored.hookWho.Count, edited.hookWho.Count);
+            Assert.All(edited.hookWho, step => Assert.Equal(name, step.cmdName));
             xml.DeleteHook(cmd.m_sSeltCogDir, name);
+        }
+
+        [Fact]
+        public void MacroOfTheOlderDriverIsSentAsOneReportWithItsModifiers()
+        {
+            main._myHid.isVersion = false;    // a mouse that takes a macro as one key report
+            CommandEditForm edit = new CommandEditForm(0, cmd.commandData[0], cmd.m_arrayKeyRecordList, global::ELTEDEX.Common.addcommandmode[0]) { _mycommandFrm = cmd };
+            edit.Show();
+            SetHookForm hook = new SetHookForm(cmd.m_arrayKeyRecordList) { _mycommandFrm = cmd, _mycommandeditFrm = edit };
+            hook.Show();
+            string name = "macro" + DateTime.Now.Ticks;
+            Field<TextBox>(hook, "HookName").Text = name;
+            Record(hook, "KeyboardHookProc", 0, 0xA2, 0x100, 0xA2, 0x101, 0x41, 0x100, 0x41, 0x101);    // left Ctrl, A
+            Invoke(hook, "btnSure_Click");
+            edit.Close();
+            xml.ReadHooks(cmd.m_sSeltCogDir, null);
+            cmd.ReveData(0, global::ELTEDEX.Common.limit[5] + xml.liHookName.IndexOf(name), name, null);
+            int start = LogLength();
+            Invoke(main, "picApply_Click");
+            main._myHid.isVersion = true;
+            xml.DeleteHook(cmd.m_sSeltCogDir, name);
+            Assert.Contains("OUT 06 CB 21 04 01 00 00 00", LogSince(start));    // A, with left Ctrl's bit
         }
 
         [Fact]
