@@ -5,7 +5,7 @@ the .resx files that name them. Run from the repository root: python3 ELTEDEX/Re
 import os, re, struct, zlib
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-DESIGNER = os.path.join(HERE, '../../003_ELTEDEX/src/Properties/Resources.Designer.cs')
+DESIGNER = os.path.join(HERE, '../Properties/Resources.Designer.cs')
 
 # Sizes of the controls that show each bitmap (from the forms' InitializeComponent).
 SIZES = {
