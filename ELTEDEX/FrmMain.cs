@@ -562,11 +562,10 @@ namespace ELTEDEX
             // argument.
             if (m.Msg == 1125)//自定义消息
             {
-                IntPtr ptr = m.LParam;
-                int ptrInt = ptr.ToInt32();
+                int lParam = m.LParam.ToInt32();
                 // LParam 100 ends the process as soon as the close reports are sent. Nothing after
                 // Kill runs, including OnMyCOSTOM and base.WndProc.
-                if (ptrInt == 100)
+                if (lParam == 100)
                 {
                     this.MainIcon.Visible = false;
                     SendCloseData(); 
@@ -1211,15 +1210,14 @@ namespace ELTEDEX
 
         private int MAKELONG(int a, int b)
         {
-            UInt16 low = unchecked((UInt16)a);
-            UInt16 high = unchecked((UInt16)b);
+            UInt16 highWord = unchecked((UInt16)a);
+            UInt16 lowWord = unchecked((UInt16)b);
             // MAKELONG puts a in the high word and b in the low word, the reverse of the Win32
             // macro's argument order. Callers pass (Y, X), so X lands in the low word, as
             // WM_MOUSEWHEEL expects. Example: X=300, Y=200 gives (200 << 16) | 300 = 13107500.
             // Only the low 16 bits of each argument are kept, so a negative coordinate, such as a
             // cursor on a monitor left of or above the primary one, is packed as a signed word.
-            int val = (int)((low << 16) | high);  // high和low在此相互转换
-            return val;
+            return (highWord << 16) | lowWord;
         }
 
         /// <summary>
@@ -1246,177 +1244,174 @@ namespace ELTEDEX
 
             // Converts a USB HID keyboard usage code to a Windows virtual-key code. A usage
             // outside the ranges below and not in the table returns 0.
-            byte str1 = 0;
-            int str2 = 0;
+            byte virtualKey = 0;
             // Usages 4..29 are the letters; +61 maps them onto VK 'A'..'Z', e.g. 4 -> 65.
             if (tem <= 29 && tem >= 4)
             {
-                return str1 = Convert.ToByte(tem + 61);
+                return Convert.ToByte(tem + 61);
             }
             else if (tem <= 38 && tem >= 30)
             {
-                return str1 = Convert.ToByte(tem + 19);
+                return Convert.ToByte(tem + 19);
             }
             else if (tem <= 69 && tem >= 58)
             {
-                return str1 = Convert.ToByte(tem + 54);
+                return Convert.ToByte(tem + 54);
             }
             else
             {
                 switch (tem)
                 {
                     case 83:
-                        str1 = 144;
+                        virtualKey = 144;
                         break;
                     case 84:
-                        str1 = 111;
+                        virtualKey = 111;
                         break;
                     case 70:
-                        str1 = 44;
+                        virtualKey = 44;
                         break;
                     case 73:
-                        str1 = 45;
+                        virtualKey = 45;
                         break;
                     case 74:
-                        str1 = 36;
+                        virtualKey = 36;
                         break;
                     case 75:
-                        str1 = 33;
+                        virtualKey = 33;
                         break;
                     case 76:
-                        str1 = 46;
+                        virtualKey = 46;
                         break;
                     case 77:
-                        str1 = 35;
+                        virtualKey = 35;
                         break;
                     case 78:
-                        str1 = 34;
+                        virtualKey = 34;
                         break;
                     case 79:
-                        str1 = 39;
+                        virtualKey = 39;
                         break;
                     case 80:
-                        str1 = 37;
+                        virtualKey = 37;
                         break;
                     case 81:
-                        str1 = 40;
+                        virtualKey = 40;
                         break;
                     case 82:
-                        str1 = 38;
+                        virtualKey = 38;
                         break;
                     case 85:
-                        str1 = 106; 
+                        virtualKey = 106; 
                         break;
                     case 86:
-                        str1 = 109; 
+                        virtualKey = 109; 
                         break;
                     case 87:
-                        str1 = 107; 
+                        virtualKey = 107; 
                         break;
                     case 89:
-                        str1 = 97; 
+                        virtualKey = 97; 
                         break;
                     case 90:
-                        str1 = 98;
+                        virtualKey = 98;
                         break;
                     case 91:
-                        str1 = 99;
+                        virtualKey = 99;
                         break;
                     case 92:
-                        str1 = 100; 
+                        virtualKey = 100; 
                         break;
                     case 93:
-                        str1 = 101;
+                        virtualKey = 101;
                         break;
                     case 94:
-                        str1 = 102;
+                        virtualKey = 102;
                         break;
                     case 95:
-                        str1 = 103;
+                        virtualKey = 103;
                         break;
                     case 96:
-                        str1 = 104; 
+                        virtualKey = 104; 
                         break;
                     case 97:
-                        str1 = 105; 
+                        virtualKey = 105; 
                         break;
                     case 98:
-                        str1 = 96; 
+                        virtualKey = 96; 
                         break;
                     case 99:
-                        str1 = 110;
+                        virtualKey = 110;
                         break;
                     case 41:
-                        str1 = 27; 
+                        virtualKey = 27; 
                         break;
                     case 53:
-                        str1 = 192; 
+                        virtualKey = 192; 
                         break;
                     case 43:
-                        str1 = 9; 
+                        virtualKey = 9; 
                         break;
                     case 57:
-                        str1 = 20; 
+                        virtualKey = 20; 
                         break;
                     case 101:
-                        str1 = 93; 
+                        virtualKey = 93; 
                         break;
                     case 44:
-                        str1 = 32; 
+                        virtualKey = 32; 
                         break;
                     case 42:
-                        str1 = 8; 
+                        virtualKey = 8; 
                         break;
                     case 46:
-                        str1 = 187;//0xBB
+                        virtualKey = 187;//0xBB
                         break;
                     case 45:
-                        str1 = 189;//0xBD
+                        virtualKey = 189;//0xBD
                         break;
                     case 39:
-                        str1 = 48; 
+                        virtualKey = 48; 
                         break;
                     case 47:
-                        str1 = 219; 
+                        virtualKey = 219; 
                         break;
                     case 48:
-                        str1 = 221;//0xDD
+                        virtualKey = 221;//0xDD
                         break;
                     case 40:
-                        str1 = 13; 
+                        virtualKey = 13; 
                         break;
                     case 88:
-                        str1 = 108;
+                        virtualKey = 108;
                         break;
                     case 51:
-                        str1 = 186;//0xBA
+                        virtualKey = 186;//0xBA
                         break;
                     case 52:
-                        str1 = 222;//0xDE
+                        virtualKey = 222;//0xDE
                         break;
                     case 49:
-                        str1 = 220;//0xDC
+                        virtualKey = 220;//0xDC
                         break;
                     case 54:
-                        str1 = 188;
+                        virtualKey = 188;
                         break;
                     case 55:
-                        str1 = 190;
+                        virtualKey = 190;
                         break;
                     case 56:
-                        str1 = 191;
+                        virtualKey = 191;
                         break;
                     case 71:
-                        str1 = 145; 
+                        virtualKey = 145; 
                         break;
                     case 72:
-                        str1 = 19; 
+                        virtualKey = 19; 
                         break;
                 }
-                // str2 starts at 0, so the OR just copies the table value.
-                str2 |= str1;//str2+str1等于str2|=str1;
             }
-            return str2;
+            return virtualKey;
         }
 
         /// <summary>
@@ -1466,15 +1461,14 @@ namespace ELTEDEX
         {
             string opencommand = string.Empty;
             string textcommand = string.Empty;
-            int tjdlParam, tjdwParam;
-            tjdwParam = m.WParam.ToInt32();
-            tjdlParam = m.LParam.ToInt32();
-            switch (tjdlParam)
+            int wParam = m.WParam.ToInt32();
+            int lParam = m.LParam.ToInt32();
+            switch (lParam)
             {
                 case 0:
                     // WParam 2 runs the command in m_nRollData[0] and WParam 1 the one in
                     // m_nRollData[1]. Any other value returns without action.
-                    switch (tjdwParam)//命令
+                    switch (wParam)//命令
                     {
                         default: return;
                         case 2://鼠标,右键---滚轮向上,滚轮向下,滚轮向左,滚轮向右,宏,连击(默认，游戏,自动化),强制设置dpi,文字,快捷键)
@@ -1554,7 +1548,7 @@ namespace ELTEDEX
                 #region 回报率，Led
                 case 3:
                     setupFrm.SetRPRate(_myHid.CurRPRate);
-                    commandFrm.m_bledlevel = Convert.ToByte(tjdwParam);
+                    commandFrm.m_bledlevel = Convert.ToByte(wParam);
                     // Only levels 1..8 update the LED picture and colour window. 0 or a value
                     // above 8 is stored in m_bledlevel but not shown. Convert.ToByte throws for a
                     // WParam above 255.
@@ -1573,31 +1567,29 @@ namespace ELTEDEX
                 case 5:
                     // The new DPI level is written to the selected profile at once, without
                     // waiting for Apply.
-                    m_bdpilevel = Convert.ToByte(tjdwParam);
+                    m_bdpilevel = Convert.ToByte(wParam);
                     setupFrm.SetDPI(m_bdpilevel);
                     _myXml.EditSetupDPILevel(commandFrm.m_sSeltCogDir, m_bdpilevel.ToString());
                     break;
                 #endregion
                 #region 按键索引，文字
                 case 4://设置界面中的单键bond之一被点击
-                    int indexNumex = tjdwParam;
                     // WParam is a 1-based key number: WParam 1 reads m_nKeyData[0]. Values from
                     // 200 up index the text list, e.g. 205 -> m_arrayTextCommandList[5].
-                    int nindex = indexNumex -1 ; //0
-                    if (commandFrm.m_nKeyData[nindex] >= 200 && nindex < 25)
+                    int textKeyIndex = wParam - 1; //0
+                    if (commandFrm.m_nKeyData[textKeyIndex] >= 200 && textKeyIndex < 25)
                     {
-                        textcommand = commandFrm.m_arrayTextCommandList[commandFrm.m_nKeyData[nindex] - 200].ToString();
+                        textcommand = commandFrm.m_arrayTextCommandList[commandFrm.m_nKeyData[textKeyIndex] - 200].ToString();
                         CopyTextCommand(textcommand);//里面判断最近一次是否为NULL
                     }
                     break;
                 #endregion
                 case 8://设置界面中的单键bond之一被点击
-                    int indexNumeg = tjdwParam;
-                    int nindexd = indexNumeg - 1; //0
+                    int openKeyIndex = wParam - 1; //0
                     // Same layout for files and links with offset 300: 302 -> m_arrayOpenList[2].
-                    if (commandFrm.m_nKeyData[nindexd] >= 300 && nindexd < 25)
+                    if (commandFrm.m_nKeyData[openKeyIndex] >= 300 && openKeyIndex < 25)
                     {
-                        opencommand = commandFrm.m_arrayOpenList[commandFrm.m_nKeyData[nindexd] - 300].ToString();
+                        opencommand = commandFrm.m_arrayOpenList[commandFrm.m_nKeyData[openKeyIndex] - 300].ToString();
                         FastKey(opencommand);
                     }
                     break;
@@ -1775,12 +1767,12 @@ namespace ELTEDEX
 
                     // -16 is GWL_STYLE. The result is masked to 32 bits so it can be compared with
                     // the 32-bit style constants when the wrapper returns a wider value.
-                    ulong strData = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
-                    strData = strData & 0xFFFFFFFF;
+                    ulong windowStyle = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
+                    windowStyle = windowStyle & CutHigh;
                     // The parent chain is walked only when the window under the cursor has the
                     // IExplorer style. The walk stops at the first ancestor with the PRO_E style
                     // or at the top-level window.
-                    if (strData == IExplorer)
+                    if (windowStyle == IExplorer)
                     {
                         while (true)
                         {
@@ -1788,9 +1780,9 @@ namespace ELTEDEX
                             if (parent != (IntPtr)0)
                             {
                                 parenthWnd = parent;
-                                strData = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
-                                strData = strData & 0xFFFFFFFF;
-                                if (strData == PRO_E)//ProE,在此消息内不响应WM_MOUSEWHEEL消息
+                                windowStyle = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
+                                windowStyle = windowStyle & CutHigh;
+                                if (windowStyle == PRO_E)//ProE,在此消息内不响应WM_MOUSEWHEEL消息
                                 {
                                     // For that ancestor the notch is injected through mouse_event
                                     // (0x0800 is MOUSEEVENTF_WHEEL, delta 120) instead of a posted
@@ -1822,9 +1814,9 @@ namespace ELTEDEX
                     parenthWnd = HIDClass.FileIO.WindowFromPoint(pos);
                     IntPtr child2 = HIDClass.FileIO.WindowFromPoint(pos);
 
-                    ulong strData2 = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
-                    strData2 = strData2 & CutHigh;
-                    if (strData2 == IExplorer)
+                    ulong windowStyle2 = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
+                    windowStyle2 = windowStyle2 & CutHigh;
+                    if (windowStyle2 == IExplorer)
                     {
                         while (true)
                         {
@@ -1832,9 +1824,9 @@ namespace ELTEDEX
                             if (parent != (IntPtr)0)
                             {
                                 parenthWnd = parent;
-                                strData2 = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
-                                strData2 = strData2 & CutHigh;
-                                if (strData2 == PRO_E)//ProE,在此消息内不响应WM_MOUSEWHEEL消息
+                                windowStyle2 = HIDClass.FileIO.GetWindowLong(parenthWnd, -16);
+                                windowStyle2 = windowStyle2 & CutHigh;
+                                if (windowStyle2 == PRO_E)//ProE,在此消息内不响应WM_MOUSEWHEEL消息
                                 {
                                     HIDClass.FileIO.mouse_event(0x0800, 0, 0, -120, 0);//MOUSEEVENTF_WHEEL
                                     runCommand = false;
@@ -2495,23 +2487,23 @@ namespace ELTEDEX
         #region 关闭，最小化,
         private void btnClose_MouseDown(object sender, MouseEventArgs e)
         {
-            btnClose.NormalImage = (Image)Properties.Resources.CloseDown;
+            btnClose.NormalImage = Properties.Resources.CloseDown;
         }
 
         private void btnClose_MouseUp(object sender, MouseEventArgs e)
         {
-            btnClose.NormalImage = (Image)Properties.Resources.CloseHover;
+            btnClose.NormalImage = Properties.Resources.CloseHover;
             HideMainForm();
         }
 
         private void btnMin_MouseDown(object sender, MouseEventArgs e)
         {
-            btnMin.NormalImage = (Image)Properties.Resources.MinDown;
+            btnMin.NormalImage = Properties.Resources.MinDown;
         }
 
         private void btnMin_MouseUp(object sender, MouseEventArgs e)
         {
-            btnMin.NormalImage = (Image)Properties.Resources.MinHover;
+            btnMin.NormalImage = Properties.Resources.MinHover;
             if (this.WindowState == FormWindowState.Normal)
             {
                 this.WindowState = FormWindowState.Minimized;
