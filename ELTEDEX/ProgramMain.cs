@@ -15,14 +15,12 @@ namespace ELTEDEX
 			var instance = RunningInstance();
 			if (instance == null)
 			{
-				FrmMain FrmM = new FrmMain();
-				Application.Run(FrmM);
+				Application.Run(new FrmMain());
 			}
 			else
 			{
 				HandleRunningInstance(instance);
-				IntPtr hWnd;
-				HIDClass.FileIO.PostMessage(hWnd = HIDClass.FileIO.FindWindow(null, "QUATELIN TRON G300L"), 0x0465, 0, 101);
+				HIDClass.FileIO.PostMessage(HIDClass.FileIO.FindWindow(null, "QUATELIN TRON G300L"), 0x0465, 0, 101);
 			}
 		}
 
