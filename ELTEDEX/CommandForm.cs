@@ -194,7 +194,7 @@ namespace ELTEDEX
             }
             else
             {
-                keyboardMacrosCount = _myXml.ReadHooks(SelectConfigDir, (string)null);
+                keyboardMacrosCount = _myXml.ReadHooks(SelectConfigDir, null);
                 for (int i = 0; i < keyboardMacrosCount; i++)
                 {
                     ArrayList allrecord = new ArrayList();
@@ -202,16 +202,11 @@ namespace ELTEDEX
                     {
                         KeyRecord kr = new KeyRecord();
                         string[] tempSar = sr.Split(' ');
-                        bool a = Convert.ToBoolean(tempSar[0]);
-                        bool b = Convert.ToBoolean(tempSar[1]);
-                        int m = Convert.ToInt16(tempSar[2]);
-                        int n = Convert.ToInt16(tempSar[3]);
-                        string o = tempSar[4];
-                        kr.downUp = a;
-                        kr.extKey = b;
-                        kr.sleeptime = m;
-                        kr.vCode = n;
-                        kr.vKName = o;
+                        kr.downUp = Convert.ToBoolean(tempSar[0]);
+                        kr.extKey = Convert.ToBoolean(tempSar[1]);
+                        kr.sleeptime = Convert.ToInt16(tempSar[2]);
+                        kr.vCode = Convert.ToInt16(tempSar[3]);
+                        kr.vKName = tempSar[4];
                         allrecord.Add(kr);
                     }
                     m_arrayKeyRecordList.Add(allrecord);
@@ -893,30 +888,30 @@ namespace ELTEDEX
 
                             else
                             {
-                                byte a = 0;
-                                byte b = 0;
-                                byte c = 0;
+                                byte keyCount = 0;
+                                byte modifiers = 0;
+                                byte keyCode = 0;
                                 foreach (KeyRecord kyr in (ArrayList)m_arrayKeyRecordList[_conKeyVar[20 + i] - 100])
                                 {
 
                                     if (kyr.downUp)
                                     {
-                                        int keEx = mapkey(Convert.ToByte(kyr.vCode));
-                                        c = Convert.ToByte(keEx & 0xff);
-                                        if ((keEx & 0x8000) == 0x8000)
+                                        int deviceKey = mapkey(Convert.ToByte(kyr.vCode));
+                                        keyCode = Convert.ToByte(deviceKey & 0xff);
+                                        if ((deviceKey & 0x8000) == 0x8000)
                                         {
-                                            b = (byte)(b | c);
-                                            c = 0x00;
+                                            modifiers = (byte)(modifiers | keyCode);
+                                            keyCode = 0x00;
                                         }
-                                        if (c != 0 && 4 + a < cmdOut.Length)
+                                        if (keyCode != 0 && 4 + keyCount < cmdOut.Length)
                                         {
-                                            cmdOut[4 + a] = c;
-                                            a++;
+                                            cmdOut[4 + keyCount] = keyCode;
+                                            keyCount++;
                                         }
                                     }
                                 }
                                 cmdOut[3] = cmdOut[4];
-                                cmdOut[4] = b;
+                                cmdOut[4] = modifiers;
 
                                 FrmMain.FrmMy._myHid.SetDataOut(cmdOut);
                             }
@@ -1243,16 +1238,15 @@ namespace ELTEDEX
                         }
                         else if (mode == "2")
                         {
-                            byte mouse_temp =(byte)((FrmMain.FrmMy.m_brprate) << 4);
-                            byte key_temp = (FrmMain.FrmMy.m_bdpilevel);
-                            cmdOut[7] = (byte)(mouse_temp | key_temp);
+                            byte reportRateBits = (byte)(FrmMain.FrmMy.m_brprate << 4);
+                            cmdOut[7] = (byte)(reportRateBits | FrmMain.FrmMy.m_bdpilevel);
                         }
                         FrmMain.FrmMy._myHid.SetDataOut(cmdOut);
                     }
                     if (_conKeyVar[13] > 0)//鼠标双击速度
                     {
                         int doubtem = _conKeyVar[13] * 2;//系统api用了结构体为4个字节
-                        FileIO.SystemParametersInfo(113, doubtem, doubtem, 3);
+                        FileIO.SystemParametersInfo(113, doubtem, doubtem, SPIF_TELLALL);
                     }
                     if (_conKeyVar[15] > 0)//鼠标每次动多少行
                     {
@@ -1306,19 +1300,18 @@ namespace ELTEDEX
         /// <returns></returns>
         public Point GetCommandPosition()
         {
-            int ctlCount = panelCommandName.Controls.Count;
-            int tem = ctlCount;
+            int commandCount = panelCommandName.Controls.Count;
             int x;
             int y;
-            if (tem % 4 == 0)
+            if (commandCount % 4 == 0)
             {
-                x = (tem % 4) * (102) + 5 * (tem % 4);
-                y = (tem / 4) * (19) + 5 * (tem / 4);
+                x = (commandCount % 4) * (102) + 5 * (commandCount % 4);
+                y = (commandCount / 4) * (19) + 5 * (commandCount / 4);
             }
             else
             {
-                x = (tem % 4) * (102) + 5 * (tem % 4);
-                y = (tem / 4) * (19) + 5 * (tem / 4);
+                x = (commandCount % 4) * (102) + 5 * (commandCount % 4);
+                y = (commandCount / 4) * (19) + 5 * (commandCount / 4);
             }
             return new Point(x, y - panelCommandName.VerticalScroll.Value);
         }
@@ -1331,25 +1324,25 @@ namespace ELTEDEX
         /// <param name="CommandData"></param>
         public void CreateCommandBtn(string CommandName, string CommandText, string CommandData)
         {
-            ImageButton dr = new ImageButton();
-            dr.Name = CommandName;
-            dr.Text = CommandText;
-            dr.Tag = Convert.ToInt16(CommandData);
-            dr.IsSmall = true;
-            dr.BackColor = System.Drawing.Color.Black;
-            dr.DialogResult = System.Windows.Forms.DialogResult.None;
-            dr.Font = new System.Drawing.Font("Arial", 8.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            _myCommon.LoadCommandIcon(dr, CommandData);
-            dr.Location = GetCommandPosition();
-            dr.Size = new System.Drawing.Size(102, 19);
-            dr.TabStop = false;
-            dr.ToolTipText = null;
-            dr.MouseDown += imageButton_MouseDown;
-            dr.MouseUp += imageButton_MouseUp;
-            dr.MouseMove += imageButton_MouseMove;
-            dr.GotFocus += imageButton_GotFocus;
-            dr.LostFocus += imageButton_LostFocus;
-            panelCommandName.Controls.Add(dr);
+            ImageButton commandButton = new ImageButton();
+            commandButton.Name = CommandName;
+            commandButton.Text = CommandText;
+            commandButton.Tag = Convert.ToInt16(CommandData);
+            commandButton.IsSmall = true;
+            commandButton.BackColor = System.Drawing.Color.Black;
+            commandButton.DialogResult = System.Windows.Forms.DialogResult.None;
+            commandButton.Font = new System.Drawing.Font("Arial", 8.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            _myCommon.LoadCommandIcon(commandButton, CommandData);
+            commandButton.Location = GetCommandPosition();
+            commandButton.Size = new System.Drawing.Size(102, 19);
+            commandButton.TabStop = false;
+            commandButton.ToolTipText = null;
+            commandButton.MouseDown += imageButton_MouseDown;
+            commandButton.MouseUp += imageButton_MouseUp;
+            commandButton.MouseMove += imageButton_MouseMove;
+            commandButton.GotFocus += imageButton_GotFocus;
+            commandButton.LostFocus += imageButton_LostFocus;
+            panelCommandName.Controls.Add(commandButton);
         }
         /// <summary>
         /// 添加新命令
@@ -1361,13 +1354,13 @@ namespace ELTEDEX
         {
             string CommandName = "imageButton" + CommandData.ToString();
 
-            string[] ttem ={CommandName,CommandText,CommandData.ToString()};
+            string[] commandFields ={CommandName,CommandText,CommandData.ToString()};
 
             _myXml.TraversalCommands(m_sSeltCogDir, CommandData.ToString());
             if (!_myXml.isSameCommand)
             {
                 CreateCommandBtn(CommandName, CommandText, CommandData.ToString());
-                _myXml.WriteCommand(m_sSeltCogDir, ttem);
+                _myXml.WriteCommand(m_sSeltCogDir, commandFields);
                 return true;
             }
             else
@@ -1390,7 +1383,7 @@ namespace ELTEDEX
             string cmd_name = "imageButton" + CommandData.ToString();
             string cmd_text = CommandText;
             string cmd_data = CommandData.ToString();
-            string[] ttem ={cmd_name,cmd_text,cmd_data};
+            string[] commandFields ={cmd_name,cmd_text,cmd_data};
             _myXml.TraversalCommands(m_sSeltCogDir, CommandData.ToString());
             if (!_myXml.isSameCommand)
             {
@@ -1398,7 +1391,7 @@ namespace ELTEDEX
                 imageButtonCommand.Text = cmd_text;
                 imageButtonCommand.Tag = cmd_data;
                 _myCommon.LoadCommandIcon(imageButtonCommand, CommandData.ToString());
-                _myXml.EditCommand(m_sSeltCogDir, cmdName, ttem);
+                _myXml.EditCommand(m_sSeltCogDir, cmdName, commandFields);
                 return true;
             }
             else
@@ -1444,8 +1437,7 @@ namespace ELTEDEX
         /// <returns></returns>
         public Cursor SetCursor(Bitmap cursor, Point hotPoint)
         {
-            Cursor temp = new Cursor(cursor.GetHicon());
-            return temp;
+            return new Cursor(cursor.GetHicon());
         }
         //按下命令按钮
         private void imageButton_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -1722,17 +1714,17 @@ namespace ELTEDEX
         //光标放入
         private void imageButton_GotFocus(System.Object sender, System.EventArgs e)
         {
-            ImageButton btxLostFocus = (ImageButton)sender;
-            int tag = Convert.ToInt16(btxLostFocus.Tag);
-            _myCommon.FocusCommand(btxLostFocus, tag, 0);
+            ImageButton commandButton = (ImageButton)sender;
+            int tag = Convert.ToInt16(commandButton.Tag);
+            _myCommon.FocusCommand(commandButton, tag, 0);
         }
 
         //光标离开
         private void imageButton_LostFocus(System.Object sender, System.EventArgs e)
         {
-            ImageButton btxLostFocus = (ImageButton)sender;
-            int tag = Convert.ToInt16(btxLostFocus.Tag);
-            _myCommon.FocusCommand(btxLostFocus, tag, 1);
+            ImageButton commandButton = (ImageButton)sender;
+            int tag = Convert.ToInt16(commandButton.Tag);
+            _myCommon.FocusCommand(commandButton, tag, 1);
         }
 
         private void ToolStripDelCommand_Click(System.Object sender, System.EventArgs e)
@@ -1855,8 +1847,8 @@ namespace ELTEDEX
                 //取出当前数据库名字
                 values.Add(m_sSeltCogName);
                 //保存提示信息
-                string ss = _myCommon.WriteFile(curmode, values);
-                _myCommon.OPenIE(ss);
+                string keyListPath = _myCommon.WriteFile(curmode, values);
+                _myCommon.OPenIE(keyListPath);
             }
             else
             {
@@ -2142,8 +2134,7 @@ namespace ELTEDEX
             setinfo[3] = _conKeyVar[16].ToString();
             //鼠标速度，用空格间隔
             setinfo[4] = _conKeyVar[0] + " " + _conKeyVar[1] + " " + _conKeyVar[2] + " " + _conKeyVar[3] + " " + _conKeyVar[4];
-            byte temp_minspeed = FrmMain.FrmMy.m_bdpilevel;
-            setinfo[5] = temp_minspeed.ToString();
+            setinfo[5] = FrmMain.FrmMy.m_bdpilevel.ToString();
             // The report-rate code as SetupForm sets it (its radio buttons' tags 1..4) and reads it
             // back (SetRPRate).
             setinfo[6] = FrmMain.FrmMy.m_brprate.ToString();
