@@ -389,8 +389,8 @@ namespace ELTEDEX
             if (_mycommandFrm._conKeyVar[17] == 0)//isCycle 记忆效果非点击并且
             {
                 //鼠标的上下滑动
-                if ((keyTag == (int)KeyTab.key_up && this.data != 6)
-                    || (keyTag == (int)KeyTab.key_down && this.data != 7))
+                if ((keyTag == (int)KeyTab.key_up && this.data != (int)WheelmouseTag.Wah_slidedown)
+                    || (keyTag == (int)KeyTab.key_down && this.data != (int)WheelmouseTag.Wah_slideup))
                 {
                     _mycommandFrm._conKeyVar[17] = 2; //对非点击方式做标记
                     //恢复前段鼠标模式
@@ -406,11 +406,11 @@ namespace ELTEDEX
                 if (_mycommandFrm.isUpPointNormal || _mycommandFrm.isDownPointNormal)//曾经向上设置了非点击
                 {
                     //鼠标的上下滑动
-                    if (keyTag == (int)KeyTab.key_up && this.data == 6)//点击下滑
+                    if (keyTag == (int)KeyTab.key_up && this.data == (int)WheelmouseTag.Wah_slidedown)//点击下滑
                     {
                         _mycommandFrm.commandData[(int)KeyTab.key_up] = (int)WheelmouseTag.Wah_slidedown;
                     }
-                    else if (keyTag == (int)KeyTab.key_down && this.data == 7)//点击上滑
+                    else if (keyTag == (int)KeyTab.key_down && this.data == (int)WheelmouseTag.Wah_slideup)//点击上滑
                     {
                         _mycommandFrm.commandData[(int)KeyTab.key_down] = (int)WheelmouseTag.Wah_slideup;
                     }
