@@ -59,7 +59,7 @@ namespace ELTEDEX
 		private System.Windows.Forms.Timer timer;
 		private int testbmp;
 		public int[] _setupData = new int[0x20];
-		private int flag;
+		private int stepDirection;
 		private string lastText = string.Empty;
 		private QQRadioButton chkRPRateTwo;
 		private Label label4;
@@ -127,12 +127,12 @@ namespace ELTEDEX
 			CheckBox box = sender as CheckBox;
 			byte index = Convert.ToByte(box.Tag);
 			// Tags 0 to 3 become levels 1 to 4; the level is 1-based everywhere it is stored.
-			byte num11 = index = (byte)(index + ((byte) 1));
+			index = (byte)(index + 1);
 			if (this.checkdpiEx.Name != box.Name)
 			{
 				this.checkdpiEx.Checked = false;
 				FrmMain.FrmMy.m_bdpilevel = index;
-				switch (((byte) num11))
+				switch (index)
 				{
 				case 1:
 					this.checkdpiEx = this.chkdpi1;
@@ -215,7 +215,6 @@ namespace ELTEDEX
 		/// </summary>
 		private int DPIdataConvert(int Setupdata, int Type)
 		{
-			int num2 = 0;
 			switch (Type)
 			{
 				case 1:
@@ -358,7 +357,7 @@ namespace ELTEDEX
 					}
 					break;
 			}
-			return num2;
+			return 0;
 		}
 
 		private void InitializeComponent()
@@ -973,9 +972,7 @@ namespace ELTEDEX
 			{
 				this._setupData[i] = setupdata[i];
 			}
-			int num = this._setupData[0x11];
-			
-			if ((num & 2) == 2)
+			if ((this._setupData[0x11] & 2) == 2)
 			{
 				this.RbtWheelON.Checked = true;
 				this.RbtWheelOff.Checked = false;
@@ -1441,8 +1438,7 @@ namespace ELTEDEX
 			// read it later to pick the slot.
 			FrmMain.FrmMy.m_bdpilevel = index;
 			this.SetDPI(index);
-			byte index2 = Convert.ToByte(this._myXml.liSetupDetail[6]);
-			this.SetRPRate(index2);
+			this.SetRPRate(Convert.ToByte(this._myXml.liSetupDetail[6]));
 			this._setupData[30] = Convert.ToByte(this._myXml.liSetupDetail[8]);
 			this._setupData[0x1f] = Convert.ToByte(this._myXml.liSetupDetail[9]);
 			this.trackBarSensorHeight.Value = this._setupData[30];
@@ -1600,10 +1596,10 @@ namespace ELTEDEX
 
 		private void picDown_MouseDown(object sender, MouseEventArgs e)
 		{
-			PictureBoxEx ex = sender as PictureBoxEx;
-			this.flagbtn = int.Parse(ex.Tag.ToString());
+			PictureBoxEx arrow = sender as PictureBoxEx;
+			this.flagbtn = int.Parse(arrow.Tag.ToString());
 			this.CanAdd = true;
-			this.flag = 2;
+			this.stepDirection = 2;
 			int current;
 			if (!int.TryParse(this.textBox.Text, out current))
 			{
@@ -1653,10 +1649,10 @@ namespace ELTEDEX
 
 		private void picUp_MouseDown(object sender, MouseEventArgs e)
 		{
-			PictureBoxEx ex = sender as PictureBoxEx;
-			this.flagbtn = int.Parse(ex.Tag.ToString());
+			PictureBoxEx arrow = sender as PictureBoxEx;
+			this.flagbtn = int.Parse(arrow.Tag.ToString());
 			this.CanAdd = true;
-			this.flag = 1;
+			this.stepDirection = 1;
 			int current;
 			if (!int.TryParse(this.textBox.Text, out current))
 			{
@@ -1701,9 +1697,9 @@ namespace ELTEDEX
 
 		private void timer_Tick(object sender, EventArgs e)
 		{
-			// While an arrow is held, each tick steps the lines once more in the direction flag
+			// While an arrow is held, each tick steps the lines once more in the direction stepDirection
 			// says (1 up, 2 down), within the 1 to 100 range of the MouseDown handlers.
-			int num = int.Parse(this.textBox.Text) + ((this.flag == 1) ? 1 : -1);
+			int num = int.Parse(this.textBox.Text) + ((this.stepDirection == 1) ? 1 : -1);
 			if ((num >= 1) && (num <= 100) && (this.flagbtn == 1))
 			{
 				this.textBox.Text = num.ToString();
