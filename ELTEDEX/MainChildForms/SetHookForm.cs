@@ -403,7 +403,6 @@ namespace ELTEDEX.MainChildForms
         private void SetHookForm_Load(object sender, EventArgs e)
         {
             SetLanguage();
-            var bre = new BitmapRegion();
 
             //设置窗体区域透明
             BitmapRegion.CreateControlRegion(this, new Bitmap(FrmMain.FrmMy.CurHookFormImg));
@@ -470,10 +469,10 @@ namespace ELTEDEX.MainChildForms
                     {
                         listBoxEx.Items.Clear();
                         strselect = comboHook.SelectedItem.ToString();
-                        string tt = _myXml.SelectHook(DeviceXMLDir, strselect);
+                        string savedHookText = _myXml.SelectHook(DeviceXMLDir, strselect);
                         // Empty pieces come from repeated or trailing spaces, and they are
                         // skipped. hooktext always ends with a space.
-                        string[] arrstr = tt.Split(' ');
+                        string[] arrstr = savedHookText.Split(' ');
                         foreach (string arr in arrstr)
                         {
                             ListBoxItem lit = new ListBoxItem();
@@ -581,8 +580,8 @@ namespace ELTEDEX.MainChildForms
         {
             if (rbtnEdit.Checked && comboHook.SelectedIndex != -1)
             {
-                String sq = FrmMain.FrmMy.liCurrentLan[140] + FrmMain.FrmMy.liCurrentLan[82] + comboHook.SelectedItem.ToString() + "?";
-                sethookMsgBox = new MyMessageBox(sq, QQMessageBoxIcon.Warning, QQMessageBoxButtons.OKCancel);
+                String deleteConfirmText = FrmMain.FrmMy.liCurrentLan[140] + FrmMain.FrmMy.liCurrentLan[82] + comboHook.SelectedItem.ToString() + "?";
+                sethookMsgBox = new MyMessageBox(deleteConfirmText, QQMessageBoxIcon.Warning, QQMessageBoxButtons.OKCancel);
                 sethookMsgBox.ShowDialog();
                 if (DialogResult.OK == sethookMsgBox.DialogResult)
                 {
@@ -961,7 +960,7 @@ namespace ELTEDEX.MainChildForms
                         // keys outside SpecialKey. Modifiers do not count toward the limit of 3.
                         if (keypresscount < 12 && normalpresscount < 3)     //组合来自双手典型需求 
                         {
-                            if (!SpecialKey.Exists((int var) => { return keyCode == var; }))
+                            if (!SpecialKey.Exists((int specialCode) => { return keyCode == specialCode; }))
                                 normalpresscount++;
                             cmdKey.vCode = keyCode;
                             cmdKey.vKName = ((System.Windows.Forms.Keys)KMSG.vkCode).ToString();
@@ -1087,26 +1086,26 @@ namespace ELTEDEX.MainChildForms
 
             return 1;
         }
-        private void AddListBoxExItems(int Flag, string KeyValue, int sleepTime)
+        private void AddListBoxExItems(int itemKind, string KeyValue, int sleepTime)
         {
             ListBoxItem lit = new ListBoxItem();
-            if (Flag == 1)
+            if (itemKind == 1)
             {
                 lit.Title = KeyValue;
                 lit.ItemImage = Properties.Resources.HongDown;
             }
-            else if (Flag == 2)
+            else if (itemKind == 2)
             {
                 lit.Title = KeyValue;
                 lit.ItemImage = Properties.Resources.HongUp;
             }
-            else if (Flag == 3)
+            else if (itemKind == 3)
             {
                 lit.Title = sleepTime.ToString() + "ms";
                 lit.Description = "ed";
                 lit.ItemImage = Properties.Resources.HongClock;
             }
-            if (Flag == 4)
+            if (itemKind == 4)
             {
                 lit.Title = KeyValue;
                 lit.ItemImage = Properties.Resources.HongDown;
@@ -1197,14 +1196,14 @@ namespace ELTEDEX.MainChildForms
         {
             List<int> templist = new System.Collections.Generic.List<int>();
 
-            foreach (ListBoxItem str in listBoxEx.Items)
+            foreach (ListBoxItem item in listBoxEx.Items)
             {
-                if (str.Description == "ed")
+                if (item.Description == "ed")
                 {
                     // A delay title must keep the "<number>ms" form. Only the digits before "ms"
                     // are parsed back into cmdSleep, so a double-click edit of a delay is saved
                     // here.
-                    templist.Add(int.Parse(str.Title.Substring(0, str.Title.IndexOf("ms"))));
+                    templist.Add(int.Parse(item.Title.Substring(0, item.Title.IndexOf("ms"))));
                 }
             }
 
@@ -1221,9 +1220,9 @@ namespace ELTEDEX.MainChildForms
                 }
                 if (rbtnNew.Checked && HookName.Text.Length > 0)
                 {
-                    if (cmd.cmdName != HookName.Text.ToString())
+                    if (cmd.cmdName != HookName.Text)
                     {
-                        cmd.cmdName = HookName.Text.ToString();
+                        cmd.cmdName = HookName.Text;
                     }
                 }
                 index++;
@@ -1236,7 +1235,7 @@ namespace ELTEDEX.MainChildForms
         /// <returns></returns>
         public bool isCmdExist()
         {
-            bool iscmd = false;
+            bool notReady = false;
             //新建时，不能没有写名称，有事件；不能编辑状态下dotmap中没有hook选项、combobox中没有选中非默认项，没有关联事件
             if (rbtnNew.Checked)
             {
@@ -1244,11 +1243,11 @@ namespace ELTEDEX.MainChildForms
                 // and a named hook needs at least one item.
                 if (HookName.Text.Trim().Length > 0 && listBoxEx.Items.Count <= 0)
                 {
-                    iscmd = true;
+                    notReady = true;
                 }
                 else if (HookName.Text.Trim().Length <= 0 && listBoxEx.Items.Count >= 0)
                 {
-                    iscmd = true;
+                    notReady = true;
                 }
             }
             else
@@ -1256,23 +1255,23 @@ namespace ELTEDEX.MainChildForms
                 // In Edit mode, a hook must be selected and the list must not be empty.
                 if (comboHook.SelectedIndex != -1 && listBoxEx.Items.Count > 0)
                 {
-                    iscmd = false;
+                    notReady = false;
                 }
                 else
                 {
-                    iscmd = true;
+                    notReady = true;
                 }
             }
 
-            if (iscmd == true)        //不符合条件的
+            if (notReady == true)        //不符合条件的
             {
                 sethookMsgBox = new MyMessageBox(FrmMain.FrmMy.liCurrentLan[144], QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                 sethookMsgBox.ShowDialog();
-                return iscmd;
+                return notReady;
             }
             else                     //符合条件的
             {
-                return iscmd;
+                return notReady;
             }
         }
 
@@ -1415,15 +1414,13 @@ namespace ELTEDEX.MainChildForms
                                         // with the same name then loads it for editing.
                                         rbtnEdit.Checked = true;
                                         m_Builder = new System.Text.StringBuilder();
-                                        string tt = _myXml.SelectHook(DeviceXMLDir, tempName);
-                                        string[] arrstr = tt.Split(' ');
+                                        string savedHookText = _myXml.SelectHook(DeviceXMLDir, tempName);
+                                        string[] arrstr = savedHookText.Split(' ');
                                         for (int i = 0; i < arrstr.Length; i++)
                                         {
                                             if (arrstr[i].Length > 0)
                                             {
-                                                ListBoxItem lit = new ListBoxItem();
-                                                lit.Title = arrstr[i];
-                                                m_Builder.Append(lit.Title);
+                                                m_Builder.Append(arrstr[i]);
                                             }
                                         }
                                         for (int j = 0; j < comboHook.Items.Count; j++)                 //相同名称的hook，一项一项对比项。
@@ -1445,17 +1442,17 @@ namespace ELTEDEX.MainChildForms
                             }
                             else                                                   //编辑一个hook(需要对比改动前后的hook)
                             {
-                                string tt = _myXml.SelectHook(DeviceXMLDir, comboHook.SelectedItem.ToString());
-                                string[] arrstr = tt.Split(' ');
-                                string gg = string.Empty;
+                                string savedHookText = _myXml.SelectHook(DeviceXMLDir, comboHook.SelectedItem.ToString());
+                                string[] arrstr = savedHookText.Split(' ');
+                                string joinedKeyNames = string.Empty;
                                 for (int i = 0; i < arrstr.Length; i++)
                                 {
-                                    gg += arrstr[i];
+                                    joinedKeyNames += arrstr[i];
                                 }
 
                                 // If the hook already has content and nothing new was recorded,
                                 // the device is only notified and nothing is written.
-                                if (gg.Length > 0 && listBoxEx.Items.Count > 0 && hkKeyRecordList.Count <= 0)
+                                if (joinedKeyNames.Length > 0 && listBoxEx.Items.Count > 0 && hkKeyRecordList.Count <= 0)
                                 {
                                     _mycommandeditFrm.ReceveExData(0, comboHook.SelectedIndex);
                                 }
@@ -1484,8 +1481,8 @@ namespace ELTEDEX.MainChildForms
                             sethookMsgBox.ShowDialog();
                             rbtnEdit.Checked = true;
                             this.comboHook.SelectedIndex = 0;
-                            string tt = _myXml.SelectHook(DeviceXMLDir, comboHook.SelectedItem.ToString());
-                            string[] arrstr = tt.Split(' ');
+                            string savedHookText = _myXml.SelectHook(DeviceXMLDir, comboHook.SelectedItem.ToString());
+                            string[] arrstr = savedHookText.Split(' ');
                             return;
                         }
                     }
