@@ -338,17 +338,17 @@ namespace ELTEDEX
         {
             if (this.rdOpen.Checked)
             {
-                PictureBox ex = sender as PictureBoxEx;
-                if (this.piccolorEx.Name != ex.Name)
+                PictureBox clickedSwatch = sender as PictureBoxEx;
+                if (this.piccolorEx.Name != clickedSwatch.Name)
                 {
                     this.piccolorEx.Size = new Size(0x12, 0x12);
-                    this.CurLEDIndex = Convert.ToByte(ex.Tag);
+                    this.CurLEDIndex = Convert.ToByte(clickedSwatch.Tag);
                     this._mycommandFrm.picGif.Tag = this.CurLEDIndex;
                     // The chosen swatch grows to 22 pixels and the previous one shrinks back to
                     // 18.
-                    ex.Size = new Size(0x16, 0x16);
+                    clickedSwatch.Size = new Size(0x16, 0x16);
                     this.SetLightColor();
-                    this.piccolorEx = ex;
+                    this.piccolorEx = clickedSwatch;
                 }
             }
         }
@@ -384,14 +384,14 @@ namespace ELTEDEX
         private void SetLightData(byte led)
         {
             // If neither breathing nor on is checked, the mode stays 0 (off).
-            int num = 0;
+            int ledMode = 0;
             if (this.RdoBreathing.Checked)
             {
-                num = 1;
+                ledMode = 1;
             }
             else if (this.RdoStatic.Checked)
             {
-                num = 2;
+                ledMode = 2;
             }
             // The report is 8 bytes: three fixed header bytes, the mode in byte 3, then Color1 to
             // Color4.
@@ -399,13 +399,13 @@ namespace ELTEDEX
             DataOut[0] = 6;
             DataOut[1] = 0xcd;
             DataOut[2] = 8;
-            DataOut[3] = (byte)num;
+            DataOut[3] = (byte)ledMode;
             DataOut[4] = FrmMain.FrmMy._myHid.Color1;
             DataOut[5] = FrmMain.FrmMy._myHid.Color2;
             DataOut[6] = FrmMain.FrmMy._myHid.Color3;
             DataOut[7] = FrmMain.FrmMy._myHid.Color4;
             // The stored mode changes even when the report below is not sent.
-            FrmMain.FrmMy._myHid.CurLEDOpen = (byte)num;
+            FrmMain.FrmMy._myHid.CurLEDOpen = (byte)ledMode;
             // The report is sent only when all four colours are nonzero. If any is 0, nothing
             // reaches the device.
             if (((FrmMain.FrmMy._myHid.Color1 != 0) && (FrmMain.FrmMy._myHid.Color2 != 0)) && ((FrmMain.FrmMy._myHid.Color3 != 0) && (FrmMain.FrmMy._myHid.Color4 != 0)))

@@ -150,7 +150,6 @@ namespace ELTEDEX
 		private void LightSet_Load(object sender, EventArgs e)
 		{
 			SetLanguage();
-			BitmapRegion ClsRgn = new BitmapRegion();
 			// Shapes the borderless window to the outline of CurLedFormImg.
 			BitmapRegion.CreateControlRegion(this, new System.Drawing.Bitmap (FrmMain.FrmMy.CurLedFormImg));
 		}
@@ -232,7 +231,7 @@ namespace ELTEDEX
                     this.CurLEDIndex = Convert.ToByte(pictureBox.Tag);
                     this._mycommandFrm.picGif.Tag = this.CurLEDIndex;
                     pictureBox.Size = new Size(22,22);
-                    this.SetLightColor((int)this.CurLEDIndex);
+                    this.SetLightColor(this.CurLEDIndex);
                     this.piccolorEx = pictureBox;
                 }
             }
