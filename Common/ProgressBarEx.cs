@@ -26,18 +26,18 @@ namespace Common
 
             Rectangle rec = new System.Drawing.Rectangle(0, 0, this.Width + 1, this.Height);
 
-            System.Drawing.SolidBrush c = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(128, System.Drawing.Color.White));
+            System.Drawing.SolidBrush backgroundBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(128, System.Drawing.Color.White));
 
 
-            e.Graphics.FillRectangle(c, 1, 2, this.Width, this.Height);
+            e.Graphics.FillRectangle(backgroundBrush, 1, 2, this.Width, this.Height);
 
             // Example: Width 99, Value 50, Maximum 100 gives 100 * 0.5 - 4 = 46, and the fill
             // below is drawn 54 wide.
             rec.Width = (int)(rec.Width * ((double)this.Value / (double)this.Maximum)) - 4;
-            System.Drawing.SolidBrush g = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(128, System.Drawing.Color.Green));
+            System.Drawing.SolidBrush fillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(128, System.Drawing.Color.Green));
 
             Debug.WriteLine(rec.Width);
-            e.Graphics.FillRectangle(g, 1, 2, rec.Width+8, rec.Height);
+            e.Graphics.FillRectangle(fillBrush, 1, 2, rec.Width+8, rec.Height);
             base.OnPaint(e);
         }
     }

@@ -22,7 +22,7 @@ namespace ELTEDEX
         private bool isClickUpdate = false;
         private ControlExs.PictureBoxEx picClose;
         private CRD.WinUI.Misc.Label label2;
-        private bool aq;
+        private bool _isEnglish;
         private Common commonClass = new Common();//公共方法实例类
         private List<MessageEntity> listEntity = new List<MessageEntity>();
         private object obj = new object();
@@ -35,8 +35,8 @@ namespace ELTEDEX
 
         public bool isEnglish
         {
-            get { return aq; }
-            set { aq = value; }
+            get { return _isEnglish; }
+            set { _isEnglish = value; }
         }
 
         private void FrmMessageList_Load(object sender, EventArgs e)
@@ -65,7 +65,7 @@ namespace ELTEDEX
             lvList.Columns.Add("消息内容", 150, System.Windows.Forms.HorizontalAlignment.Left);
             lvList.Columns.Add("接收时间", 150, System.Windows.Forms.HorizontalAlignment.Center);
             lvList.Columns.Add("操作", 80, System.Windows.Forms.HorizontalAlignment.Center);
-            string[] ss = new string[7];
+            string[] cellTexts = new string[7];
 
             int i = 0;
             if (listEntity.Count > 0)
@@ -78,30 +78,30 @@ namespace ELTEDEX
                     {
                         break;
                     }
-                    ss[0] = entity.MessageID;
-                    ss[1] = entity.MessageTitle;
-                    ss[2] = StringTruncat(entity.MessageContent, 15, "...");
-                    ss[3] = entity.ReceviceTime;
+                    cellTexts[0] = entity.MessageID;
+                    cellTexts[1] = entity.MessageTitle;
+                    cellTexts[2] = StringTruncat(entity.MessageContent, 15, "...");
+                    cellTexts[3] = entity.ReceviceTime;
 
-                    EXControls.EXListViewItem item = new EXControls.EXListViewItem(ss[0]);
-                    item.SubItems.Add(new EXControls.EXListViewSubItem(ss[1]));
-                    item.SubItems.Add(new EXControls.EXListViewSubItem(ss[2]));
-                    item.SubItems.Add(new EXControls.EXListViewSubItem(ss[3]));
+                    EXControls.EXListViewItem item = new EXControls.EXListViewItem(cellTexts[0]);
+                    item.SubItems.Add(new EXControls.EXListViewSubItem(cellTexts[1]));
+                    item.SubItems.Add(new EXControls.EXListViewSubItem(cellTexts[2]));
+                    item.SubItems.Add(new EXControls.EXListViewSubItem(cellTexts[3]));
                     EXControls.EXControlListViewSubItem subItem0 = new EXControls.EXControlListViewSubItem();
                     item.SubItems.Add(subItem0);
-                    ControlExs.PictureBoxEx pic5 = new PictureBoxEx();
+                    ControlExs.PictureBoxEx detailButton = new PictureBoxEx();
                     //不设置下面一句，如果在拉伸窗口状态下，会出现图片变形
-                    pic5.SizeMode = PictureBoxSizeMode.StretchImage;
-                    pic5.Name = "btnDetail" + i.ToString();
+                    detailButton.SizeMode = PictureBoxSizeMode.StretchImage;
+                    detailButton.Name = "btnDetail" + i.ToString();
                     // The click handler reads the message back from Tag, so each button must carry
                     // its own entity.
-                    pic5.Tag = entity;
-                    pic5.Click += btnReg_Click;
-                    pic5.HoverImage = Properties.Resources.LookMessage2;
-                    pic5.Image = Properties.Resources.LookMessage1;
-                    pic5.NormalImage = Properties.Resources.LookMessage1;
+                    detailButton.Tag = entity;
+                    detailButton.Click += btnReg_Click;
+                    detailButton.HoverImage = Properties.Resources.LookMessage2;
+                    detailButton.Image = Properties.Resources.LookMessage1;
+                    detailButton.NormalImage = Properties.Resources.LookMessage1;
                     i++;
-                    lvList.AddControlToSubItem(pic5, subItem0);
+                    lvList.AddControlToSubItem(detailButton, subItem0);
                     item.Tag = entity.MessageID;
                     item.SubItems[3].Name = "tool";
                     lvList.Items.Add(item);
@@ -185,8 +185,8 @@ namespace ELTEDEX
         /// <param name="e"></param>
         private void btnReg_Click(object sender, EventArgs e)
         {
-            PictureBoxEx linkLabel = (PictureBoxEx)sender;
-            MessageEntity entity = (MessageEntity)linkLabel.Tag;
+            PictureBoxEx detailButton = (PictureBoxEx)sender;
+            MessageEntity entity = (MessageEntity)detailButton.Tag;
             TaskEntity taskEntity = new TaskEntity();
             try
             {

@@ -13,7 +13,7 @@ namespace MG400
     public class UpDateProgreessBar : Form
     {
         HIDClass.MyHID _myHID;
-        Thread tt;
+        Thread updateThread;
         PSoC1_USB_Bootloader_Host.CUSBBootloader Bootloader;
         PSoC1_USB_Bootloader_Host.UpdatingStatusHandler eventUpdateStatus;
         PSoC1_USB_Bootloader_Host.UpdatingPacketsHandler eventUpdatePackets;
@@ -53,8 +53,8 @@ namespace MG400
             data.Path = _devicePath;
             // SetDevice has to run before this thread starts, because UpdateFirmware calls the
             // Bootloader that SetDevice assigns.
-            tt = new Thread( UpdateFirmware );
-            tt.Start( data );
+            updateThread = new Thread( UpdateFirmware );
+            updateThread.Start( data );
         }
 
         // for CyUSB.dll APIs
