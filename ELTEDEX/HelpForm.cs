@@ -160,8 +160,8 @@ namespace ELTEDEX
             // The region is inset 1 px and has 12 px corner ellipses. For the 1035 x 720 client
             // area it spans (1,1) to (1033,718). The form has no border, so this region is its
             // whole visible outline.
-            int AlphaValue = Common.CreateRoundRectRgn(1, 1, this.ClientRectangle.Width - 2, this.ClientRectangle.Height - 2, 12, 12);
-            Common.SetWindowRgn(this.Handle, AlphaValue, true);
+            int region = Common.CreateRoundRectRgn(1, 1, this.ClientRectangle.Width - 2, this.ClientRectangle.Height - 2, 12, 12);
+            Common.SetWindowRgn(this.Handle, region, true);
         }
         /// <summary>
         /// 初始化

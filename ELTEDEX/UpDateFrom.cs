@@ -224,7 +224,7 @@ namespace ELTEDEX
 
         private bool SUCCEEDED(Int32 hr)
         {
-            return (hr >= 0) ? true : false;
+            return hr >= 0;
         }
 
         private void PnPCyUSBEventHandler(IntPtr pnpEvent, IntPtr hRemovedDevice)
@@ -270,9 +270,9 @@ namespace ELTEDEX
                 if (_hidDevice == null)
                 {
                 
-                    int a = Convert.ToInt32("0x1A81", 16);
-                    int b = Convert.ToInt32("0x2226", 16);
-                    _hidDevice = _hidDevices[a, b] as CyHidDevice;
+                    int vendorId = Convert.ToInt32("0x1A81", 16);
+                    int productId = Convert.ToInt32("0x2226", 16);
+                    _hidDevice = _hidDevices[vendorId, productId] as CyHidDevice;
                     // HID devices exist but none matches, so both lists are rebuilt and the next
                     // poll sees a fresh enumeration.
                     if (_hidDevices.Count > 0 && _hidDevice == null)
@@ -287,14 +287,14 @@ namespace ELTEDEX
                 if (_hidDevice != null)
                 {
                     Bootloader = new CUSB_HID_Bootloader();
-                    devicePath = ((USBDevice)_hidDevice).Path;
+                    devicePath = _hidDevice.Path;
                 }
                 // This runs after the HID branch, so when both devices are present the CyUSB
                 // bootloader and its path win.
                 if (_cyDevice != null)
                 {
                     Bootloader = new CUSB_CyUSB_Bootloader();
-                    devicePath = ((USBDevice)_cyDevice).Path;             
+                    devicePath = _cyDevice.Path;             
                 }
             }
             catch
@@ -382,13 +382,13 @@ namespace ELTEDEX
                         // main driver window, which is found by its title. If no such window
                         // exists, FindWindow returns a zero handle.
                         IntPtr hwnd = FindWindow(null, "QUATELIN TRON G300L");
-                        IntPtr result = PostMessage(hwnd, 1029 + 96, 0, 100);
+                        PostMessage(hwnd, 1029 + 96, 0, 100);
                     }
                 }
                 else
                    {
                        IntPtr hwnd = FindWindow(null, "QUATELIN TRON G300L");
-                       IntPtr result = PostMessage(hwnd, 1029 + 96, 0, 100);
+                       PostMessage(hwnd, 1029 + 96, 0, 100);
                    }
             }
         }
