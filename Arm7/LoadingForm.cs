@@ -180,7 +180,7 @@ namespace Arm7
                     return;
                 }
 
-                bool isTrue = false;
+                bool loginOk = false;
                 int i;
                 for(i=0;i<5000000;i++)
                 {
@@ -189,19 +189,18 @@ namespace Arm7
                     System.Diagnostics.Debug.WriteLine("Login收到信息," + Convert.ToString(i) + ":" + sReceive);
                     if (sReceive.ToLower().IndexOf("ok!") >= 0)
                     {
-                        isTrue = true;
+                        loginOk = true;
                         break;
                     }
                 }
 
                 log.Info("Login收到信息," + Convert.ToString(i) + ":" + sReceive);
-                if (isTrue)
+                if (loginOk)
                 {
                     //打开主界面窗体
                     password = pwd;
                     ConfigInformation = sReceive.Replace("\r", "").Replace("ok!", "").Trim();
-                    LoadingForm.OpenMainForm otestForm = new LoadingForm.OpenMainForm(this.openForm);
-                    this.Invoke(otestForm);
+                    this.Invoke(new LoadingForm.OpenMainForm(this.openForm));
                 }
                 else
                 {
@@ -241,7 +240,7 @@ namespace Arm7
         private bool isOk()
         {
             string sReceive = "";
-            bool isTrue = false;
+            bool ackReceived = false;
 
             ReceiveBuff = "";
             try
@@ -254,7 +253,7 @@ namespace Arm7
                     System.Diagnostics.Debug.WriteLine("获取ACK" + Convert.ToString(i) + ":" + sReceive);
                     if (sReceive.ToLower().IndexOf("at+creg?") >= 0)
                     {
-                        isTrue = true;
+                        ackReceived = true;
                         break;
                     }
                 }
@@ -264,7 +263,7 @@ namespace Arm7
             catch (Exception ex)
             {
             }
-            return isTrue;
+            return ackReceived;
         }
         #endregion
 
@@ -286,8 +285,7 @@ namespace Arm7
         {
             try
             {
-                string file_path_name1 = file_path_name;
-                XPathDocument xpathDoc = new XPathDocument(file_path_name1);
+                XPathDocument xpathDoc = new XPathDocument(file_path_name);
                 XPathNavigator navigator = xpathDoc.CreateNavigator();
                 return navigator.SelectSingleNode(nodeName).Value.ToString();
             }
@@ -304,10 +302,10 @@ namespace Arm7
                 XmlDocument document = new XmlDocument();
                 document.Load(file_path_name);
                 XmlNode node = document.DocumentElement;
-                XmlNode writer = node.SelectSingleNode(node_name);
-                if (writer != null)
+                XmlNode targetNode = node.SelectSingleNode(node_name);
+                if (targetNode != null)
                 {
-                    writer.InnerText = value;
+                    targetNode.InnerText = value;
                     document.Save(file_path_name);
                 }
             }
