@@ -913,7 +913,7 @@ namespace Arm7
         /// </summary>
         private void updateSet(string instructions, Boolean showMessageBox)
         {
-            string sendBuff = "";
+            string reply = "";
             if (this.isOk())
             {
                 // The receive buffer is cleared before writing, so only replies to this command
@@ -932,15 +932,15 @@ namespace Arm7
             // LoadingForm.
             for (; j < 5000000; j++)
             {
-                sendBuff = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("\r", "").Trim();
-                System.Diagnostics.Debug.WriteLine("收到信息," + j + ":" + sendBuff);
-                if (sendBuff.ToLower().IndexOf("geofence ok!") >= 0 || sendBuff.ToLower().IndexOf("gprs ok!") >= 0 || sendBuff.ToLower().IndexOf("authorize ok!") >= 0 || sendBuff.ToLower().IndexOf("sms ok!") >= 0 || sendBuff.ToLower().IndexOf("default ok!") >= 0 || sendBuff.ToLower().IndexOf("restart ok!") >= 0)
+                reply = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("\r", "").Trim();
+                System.Diagnostics.Debug.WriteLine("收到信息," + j + ":" + reply);
+                if (reply.ToLower().IndexOf("geofence ok!") >= 0 || reply.ToLower().IndexOf("gprs ok!") >= 0 || reply.ToLower().IndexOf("authorize ok!") >= 0 || reply.ToLower().IndexOf("sms ok!") >= 0 || reply.ToLower().IndexOf("default ok!") >= 0 || reply.ToLower().IndexOf("restart ok!") >= 0)
                 {
                     is_ok = true;
                     break;
                 }
             }
-            LoadingForm.log.Info("Update收到信息," + j + ":" + sendBuff);
+            LoadingForm.log.Info("Update收到信息," + j + ":" + reply);
             if (is_ok)
             {
                 is_restart = false;
@@ -961,7 +961,7 @@ namespace Arm7
         /// <returns></returns>
         private bool isOk()
         {
-            string sendBuff = "";
+            string reply = "";
             LoadingForm.ReceiveBuff = "";
             bool result = false;
             int j = 0;
@@ -969,15 +969,15 @@ namespace Arm7
             {
                 for (; j < 5000000; j++)
                 {
-                    sendBuff = LoadingForm.ReceiveBuff.Replace("\0", "").Replace("\r", "").Trim();
-                    System.Diagnostics.Debug.WriteLine("获取ACK" + j + ":" + sendBuff);
-                    if (sendBuff.ToLower().IndexOf("at+creg?") >= 0)
+                    reply = LoadingForm.ReceiveBuff.Replace("\0", "").Replace("\r", "").Trim();
+                    System.Diagnostics.Debug.WriteLine("获取ACK" + j + ":" + reply);
+                    if (reply.ToLower().IndexOf("at+creg?") >= 0)
                     {
                         result = true;
                         break;
                     }
                 }
-                LoadingForm.log.Info("MainForm获取ACK," + j + ":" + sendBuff);
+                LoadingForm.log.Info("MainForm获取ACK," + j + ":" + reply);
             }
             catch
             {
@@ -1035,21 +1035,19 @@ namespace Arm7
             // The OK button stays disabled until saveALL ends on either path.
             this.rbomnubtnOK.Enabled = false;
             this.rbomnubtnOK.ForeColor = Color.DarkOliveGreen;
-            string arm = updateSetArm(false);
-            string gps = updateSetGps(false);
-            string phone = updateSetPhone(false);
-            string config = updateSetConfig(false);
+            string armSection = updateSetArm(false);
+            string gpsSection = updateSetGps(false);
+            string phoneSection = updateSetPhone(false);
+            string configSection = updateSetConfig(false);
             System.Diagnostics.Debug.WriteLine("操作密码:" + this.config.Password);
-            // this.config is needed here because the local variable config is the config section
-            // string.
-            string instructions = "FACID," + this.config.Password + "," + arm + gps + phone + config + "Save;";
+            string instructions = "FACID," + this.config.Password + "," + armSection + gpsSection + phoneSection + configSection + "Save;";
             System.Diagnostics.Debug.WriteLine("保存指令字符:" + instructions);
             saveALL(instructions);
         }
 
         private void saveALL(string instructions)
         {
-            string sendBuff = "";
+            string reply = "";
             if (this.isOk())
             {
                 LoadingForm.ReceiveBuff = "";
@@ -1064,15 +1062,15 @@ namespace Arm7
                 return;
             }
 
-            sendBuff = "";
+            reply = "";
             Boolean is_ok = false;
             for (int j = 0; j < 5000000; j++)
             {
                 // The handshake and echo texts are removed before searching, so only the
                 // terminal's own "save ok!" counts as success.
-                sendBuff = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("\r", "").Replace("\n", "").Replace("\r\n", "").Replace("FACID", "");
-                System.Diagnostics.Debug.WriteLine("收到信息" + j + ":" + sendBuff);
-                if (sendBuff.ToLower().IndexOf("save ok!") >= 0)
+                reply = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("\r", "").Replace("\n", "").Replace("\r\n", "").Replace("FACID", "");
+                System.Diagnostics.Debug.WriteLine("收到信息" + j + ":" + reply);
+                if (reply.ToLower().IndexOf("save ok!") >= 0)
                 {
                     is_ok = true;
                     break;
@@ -1137,8 +1135,8 @@ namespace Arm7
                 is_restart = true;
                 string instructions = ("FACID," + config.Password + ",RESTART;");
                 updateSet(instructions, false);
-                DialogResult dialstorResult = MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "restartText"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
-                if (DialogResult.OK == dialstorResult)
+                DialogResult restartAnswer = MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "restartText"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                if (DialogResult.OK == restartAnswer)
                 {
                     Application.Exit();
                 }
@@ -1440,7 +1438,7 @@ namespace Arm7
                 this.progressBar1.Maximum = 1;
             }
 
-            string sendBuff = "";
+            string reply = "";
 
             if (this.isOk())
             {
@@ -1470,15 +1468,15 @@ namespace Arm7
             {
                 // Only the handshake text and the echo of the read command sent with password
                 // 123456 are removed. Other text in the buffer stays in the stored parameters.
-                sendBuff = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID,123456,READPARA", "").Replace("\r", "");
-                System.Diagnostics.Debug.WriteLine("收到信息," + j + ":" + sendBuff);
-                if (sendBuff.ToLower().IndexOf(" ok!") >= 0)
+                reply = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID,123456,READPARA", "").Replace("\r", "");
+                System.Diagnostics.Debug.WriteLine("收到信息," + j + ":" + reply);
+                if (reply.ToLower().IndexOf(" ok!") >= 0)
                 {
                     is_ok = true;
                     break;
                 }
             }
-            LoadingForm.log.Info("MianForm Read收到信息," + j + ":" + sendBuff);
+            LoadingForm.log.Info("MianForm Read收到信息," + j + ":" + reply);
             backgroundWorker2.CancelAsync();
             this.rbomnubtnRead.Enabled = true;
             this.rbomnubtnRead.ForeColor = Color.DarkBlue;
@@ -1486,12 +1484,12 @@ namespace Arm7
             {
                 // The stored text must keep the "TYPE,KEY=value;" layout, because ConfigFormat
                 // parses it.
-                LoadingForm.ConfigInformation = sendBuff.Replace("\r", "").Replace(" ok!", "");
+                LoadingForm.ConfigInformation = reply.Replace("\r", "").Replace(" ok!", "");
                 initContorlValue(false);
                 if (is_read)
                 {
                     this.progressBar1.PerformStep();
-                    DialogResult dialstorResult = MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "openSuccess"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "openSuccess"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
