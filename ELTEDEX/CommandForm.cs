@@ -790,6 +790,7 @@ namespace ELTEDEX
         /// </summary>
         public void ApplyOkPro()
         {
+            FrmMain.FrmMy.setupFrm.RPGetValue();
             for (int i = 0; i < FrmMain.FrmMy.setupFrm.SetupData.Length; i++)
             {
                 _conKeyVar[i] = FrmMain.FrmMy.setupFrm.SetupData[i];

@@ -1020,6 +1020,7 @@ namespace ELTEDEX
             // Tray double-click and the maximize item are ignored until this point, so the window
             // cannot be shown half-initialised.
             m_bdoubleclick = true;
+            commandFrm.ApplyOkPro();
             commandFrm.OrderMouse();
             commandFrm.SetLightPic(1);
         }

@@ -34,11 +34,16 @@ namespace Tests.ELTEDEX
             Log = Environment.GetEnvironmentVariable("WIN32_MOUSE_LOG");
         }
 
-        readonly FrmMain main;
-        readonly CommandForm cmd;
+        FrmMain main;
+        CommandForm cmd;
         readonly XmlRW xml = new XmlRW();
 
         public ProgramTests()
+        {
+            Start();
+        }
+
+        void Start()
         {
             main = new FrmMain();
             main.Show();
@@ -280,19 +285,41 @@ namespace Tests.ELTEDEX
         }
 
         [Fact]
-        public void WheelSetToAHotKeySendsItsKeys()
+        public void WheelSetToAHotKeySendsItsKeysAlsoAfterAStart()
         {
             cmd.ReveData(5, 61, main.liCurrentLan[59], null);      // wheel up: Ctrl+C, run by the program
             main.setupFrm.RestoreWheelMode(2);                      // as CommandEditForm sets it for a wheel key
             Invoke(main, "picApply_Click");
-            Pump(() => File.ReadAllLines(Log).Reverse().Take(3).Any(l => l.StartsWith("OUT 06 C4 01 01 00 00 01")));
-            string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
-            File.Delete(input);
-            Mouse("wheel up");
-            Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x43"));
-            string sent = File.ReadAllText(input);
-            Assert.Contains("vk=0x11", sent);
-            Assert.Contains("vk=0x43", sent);
+            for (int run = 0; run < 2; run++)
+            {
+                if (run == 1)
+                {
+                    Close(main);        // the program ends and starts again with the saved profile
+                    Start();
+                }
+                Pump(() => File.ReadAllLines(Log).Reverse().Take(3).Any(l => l.StartsWith("OUT 06 C4 01 01 00 00 01")));
+                string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
+                File.Delete(input);
+                Mouse("wheel up");
+                Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x43"));
+                string sent = File.Exists(input) ? File.ReadAllText(input) : "";
+                Assert.Contains("vk=0x11", sent);
+                Assert.Contains("vk=0x43", sent);
+            }
+        }
+
+        [Fact]
+        public void ReportRateThatCancelUndidIsNotSaved()
+        {
+            SetupForm setup = main.setupFrm;
+            setup.RestoreSetupDefault();                    // 1000Hz, saved
+            Invoke(main, "picApply_Click");
+            main.btnSetup_Click(null, EventArgs.Empty);
+            Invoke(setup, "chkRPRate_Click", Field<object>(setup, "chkRPRateTwo"), EventArgs.Empty);    // 250Hz, then Cancel
+            Invoke(main, "picCancel_Click");
+            Invoke(main, "picApply_Click");
+            xml.ReadSetUp(cmd.m_sSeltCogDir);
+            Assert.Equal("1", xml.liSetupDetail[6]);
         }
 
         [Fact]
