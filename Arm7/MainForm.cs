@@ -1466,9 +1466,9 @@ namespace Arm7
             int j = 0;
             for (; j < 5000000; j++)
             {
-                // Only the handshake text and the echo of the read command sent with password
-                // 123456 are removed. Other text in the buffer stays in the stored parameters.
-                reply = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID,123456,READPARA", "").Replace("\r", "");
+                // Only the handshake text and the echo of the read command, with the password it
+                // was sent with, are removed. Other text in the buffer stays in the stored parameters.
+                reply = LoadingForm.ReceiveBuff.Replace("AT+CREG?", "").Replace("FACID," + this.config.Password + ",READPARA", "").Replace("\r", "");
                 System.Diagnostics.Debug.WriteLine("收到信息," + j + ":" + reply);
                 if (reply.ToLower().IndexOf(" ok!") >= 0)
                 {

@@ -41,6 +41,9 @@ namespace TrackerStub
         /// <summary>What the tracker received and answered, one line each (Console.Out in tracker.exe).</summary>
         public TextWriter Log = TextWriter.Null;
 
+        /// <summary>When set, each command is sent back ahead of its answer, as a line that echoes does.</summary>
+        public volatile bool Echo;
+
         public GpsTracker(TrackerLine line)
         {
             this.line = line;
@@ -122,10 +125,11 @@ namespace TrackerStub
                         Log.WriteLine("<- " + command);
                         Log.WriteLine("-> " + (reply ?? "(no answer)"));
                     }
-                    if (reply != null || (quiet && (DateTime.Now - lastSent).TotalMilliseconds >= 300))
+                    string echo = Echo && command != null ? command : "";
+                    if (reply != null || echo.Length > 0 || (quiet && (DateTime.Now - lastSent).TotalMilliseconds >= 300))
                     {
                         line.DropUnread();
-                        byte[] bytes = Encoding.ASCII.GetBytes((reply ?? "AT+CREG?") + "\r");
+                        byte[] bytes = Encoding.ASCII.GetBytes(echo + (reply ?? "AT+CREG?") + "\r");
                         line.Device.Write(bytes, 0, bytes.Length);
                         line.Device.Flush();
                         lastSent = DateTime.Now;

@@ -4,8 +4,8 @@ using System.Threading;
 namespace TrackerStub
 {
     /// <summary>
-    /// tracker.exe [port]: the GPS tracker stand-in on a new serial line whose program end is
-    /// port (default /dev/ttyUSB0); it runs until Ctrl+C.
+    /// tracker.exe [port [echo]]: the GPS tracker stand-in on a new serial line whose program end is
+    /// port (default /dev/ttyUSB0); with echo, the line echoes each command; it runs until Ctrl+C.
     /// </summary>
     public static class Program
     {
@@ -18,6 +18,7 @@ namespace TrackerStub
             {
                 GpsTracker tracker = new GpsTracker(line);
                 tracker.Log = Console.Out;
+                tracker.Echo = args.Length > 1 && args[1] == "echo";
                 tracker.Start();
                 Console.WriteLine("tracker stand-in on " + port + ", password " + tracker.Password + "; Ctrl+C ends it");
                 end.WaitOne();

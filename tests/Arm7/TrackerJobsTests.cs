@@ -118,6 +118,18 @@ namespace Tests.Arm7
             Assert.Equal("30", Text(main, "txtLOCI"));
         }
 
+        [Fact]
+        public void ReadOnALineThatEchoesKeepsTheValuesWithAnyPassword()
+        {
+            StartTracker();
+            tracker.Answer("FACID,123456,PASSWORD,V=135790;LOC,I=35,T=4,L=250;Save;");
+            tracker.Echo = true;
+            MainForm main = Login("135790");
+            OnUi(() => Click(main, "rbomnubtnRead_Click"));
+            Assert.Equal("The settings were read.", WaitForMessage());
+            Assert.Equal("35", Text(main, "txtLOCI"));
+        }
+
         private const string NoProduct = "No product found. Check the cable, the port and the password.";
 
         [Fact]
