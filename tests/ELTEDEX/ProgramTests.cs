@@ -290,22 +290,22 @@ namespace Tests.ELTEDEX
             cmd.ReveData(5, 61, main.liCurrentLan[59], null);      // wheel up: Ctrl+C, run by the program
             main.setupFrm.RestoreWheelMode(2);                      // as CommandEditForm sets it for a wheel key
             Invoke(main, "picApply_Click");
-            for (int run = 0; run < 2; run++)
-            {
-                if (run == 1)
-                {
-                    Close(main);        // the program ends and starts again with the saved profile
-                    Start();
-                }
-                Pump(() => File.ReadAllLines(Log).Reverse().Take(3).Any(l => l.StartsWith("OUT 06 C4 01 01 00 00 01")));
-                string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
-                File.Delete(input);
-                Mouse("wheel up");
-                Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x43"));
-                string sent = File.Exists(input) ? File.ReadAllText(input) : "";
-                Assert.Contains("vk=0x11", sent);
-                Assert.Contains("vk=0x43", sent);
-            }
+            WheelUpSendsCtrlC();
+            Close(main);        // the program ends and starts again with the saved profile
+            Start();
+            WheelUpSendsCtrlC();
+        }
+
+        static void WheelUpSendsCtrlC()
+        {
+            Pump(() => File.ReadAllLines(Log).Reverse().Take(3).Any(l => l.StartsWith("OUT 06 C4 01 01 00 00 01")));
+            string input = Environment.GetEnvironmentVariable("WIN32_INPUT_LOG") ?? "/tmp/win32-input.log";
+            File.Delete(input);
+            Mouse("wheel up");
+            Pump(() => File.Exists(input) && File.ReadAllText(input).Contains("vk=0x43"));
+            string sent = File.Exists(input) ? File.ReadAllText(input) : "";
+            Assert.Contains("vk=0x11", sent);
+            Assert.Contains("vk=0x43", sent);
         }
 
         [Fact]
