@@ -310,8 +310,8 @@ namespace Arm7
                         comboxru.Text = "n";
                     }
                     // The second corner is read only when the first one is present. A missing "2"
-                    // field returns null, and the Split call then throws.
-                    arm.GEOFENCE21 = ConfigFormat("GEOFENCE", "2", messageBuffer);
+                    // field shows as empty boxes.
+                    arm.GEOFENCE21 = ConfigFormat("GEOFENCE", "2", messageBuffer) ?? "/";
                     this.txtGEOFENCETTLgt.Text = arm.GEOFENCE21.Split('/')[0].Replace("e", "").Replace("w", "");
                     if (arm.GEOFENCE21.Split('/')[0].LastIndexOf("e") >= 0)
                     {
@@ -362,7 +362,7 @@ namespace Arm7
                 }
                 gps.GpsHbt = ConfigFormat("GPRS", "HBT", messageBuffer);
                 this.txtGPSHBT.Text = gps.GpsHbt;
-                gps.GpsId = ConfigFormat("GPRS", "ID", messageBuffer).Trim();
+                gps.GpsId = (ConfigFormat("GPRS", "ID", messageBuffer) ?? "").Trim();
                 this.txtGPSID.Text = gps.GpsId;
                 gps.GpsMode = ConfigFormat("GPRS", "MODE", messageBuffer);
                 // "0" means TCP and anything else means UDP. updateSetGps writes the same mapping
@@ -417,7 +417,7 @@ namespace Arm7
                 }
                 // MODE carries no key, so an empty key is passed. ConfigFormat then skips the
                 // "MODE" field itself and returns the next field, for example "Tracker".
-                config.Mode = ConfigFormat("MODE", "", messageBuffer);
+                config.Mode = ConfigFormat("MODE", "", messageBuffer) ?? "";
                 if (config.Mode.Trim() == "Tracker")
                 {
                     cmbMODESet.SelectedIndex = 1;
@@ -1029,18 +1029,23 @@ namespace Arm7
         /// </summary>
         private void saveMessage()
         {
-            this.progressBar1.Value = 0;  // regiseter progressbar
-            this.progressBar1.BringToFront();
-            this.progressBar1.Maximum = 1;
-            // The OK button stays disabled until saveALL ends on either path.
-            this.rbomnubtnOK.Enabled = false;
-            this.rbomnubtnOK.ForeColor = Color.DarkOliveGreen;
-            string armSection = updateSetArm(false);
-            string gpsSection = updateSetGps(false);
-            string phoneSection = updateSetPhone(false);
-            string configSection = updateSetConfig(false);
-            System.Diagnostics.Debug.WriteLine("操作密码:" + this.config.Password);
-            string instructions = "FACID," + this.config.Password + "," + armSection + gpsSection + phoneSection + configSection + "Save;";
+            // This runs on the worker thread: the controls are read and changed on the form's own.
+            string instructions = "";
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.progressBar1.Value = 0;  // regiseter progressbar
+                this.progressBar1.BringToFront();
+                this.progressBar1.Maximum = 1;
+                // The OK button stays disabled until saveALL ends on either path.
+                this.rbomnubtnOK.Enabled = false;
+                this.rbomnubtnOK.ForeColor = Color.DarkOliveGreen;
+                string armSection = updateSetArm(false);
+                string gpsSection = updateSetGps(false);
+                string phoneSection = updateSetPhone(false);
+                string configSection = updateSetConfig(false);
+                System.Diagnostics.Debug.WriteLine("操作密码:" + this.config.Password);
+                instructions = "FACID," + this.config.Password + "," + armSection + gpsSection + phoneSection + configSection + "Save;";
+            });
             System.Diagnostics.Debug.WriteLine("保存指令字符:" + instructions);
             saveALL(instructions);
         }
@@ -1056,8 +1061,11 @@ namespace Arm7
             else
             {
                 backgroundWorker3.CancelAsync();
-                this.rbomnubtnOK.Enabled = true;
-                this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.rbomnubtnOK.Enabled = true;
+                    this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+                });
                 MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "saveFails"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -1078,15 +1086,21 @@ namespace Arm7
             }
 
             backgroundWorker3.CancelAsync();
-            this.rbomnubtnOK.Enabled = true;
-            this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.rbomnubtnOK.Enabled = true;
+                this.rbomnubtnOK.ForeColor = Color.DarkBlue;
+            });
             if (is_ok)
             {
                 // A successful save also clears is_restart, which allows another restart.
                 is_restart = false;
-                this.progressBar1.PerformStep();
-                // From here on FACID commands use the newly saved password.
-                config.Password = this.txtPASSWORDSet.Text.Trim();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.progressBar1.PerformStep();
+                    // From here on FACID commands use the newly saved password.
+                    config.Password = this.txtPASSWORDSet.Text.Trim();
+                });
                 operator_password = config.Password;
                 MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "saveSuccess"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -1427,16 +1441,20 @@ namespace Arm7
         /// </summary>
         private void readMessage()
         {
-            this.rbomnubtnRead.Enabled = false;
-            this.rbomnubtnRead.ForeColor = Color.DarkOliveGreen;
-            // When is_read is false, the read was started by the factory reset: no progress reset
-            // and no messages are shown.
-            if (is_read)
+            // This runs on the worker thread: the controls are changed on the form's own.
+            this.Invoke((MethodInvoker)delegate
             {
-                this.progressBar1.Value = 0;  // regiseter progressbar
-                this.progressBar1.BringToFront();
-                this.progressBar1.Maximum = 1;
-            }
+                this.rbomnubtnRead.Enabled = false;
+                this.rbomnubtnRead.ForeColor = Color.DarkOliveGreen;
+                // When is_read is false, the read was started by the factory reset: no progress
+                // reset and no messages are shown.
+                if (is_read)
+                {
+                    this.progressBar1.Value = 0;  // regiseter progressbar
+                    this.progressBar1.BringToFront();
+                    this.progressBar1.Maximum = 1;
+                }
+            });
 
             string reply = "";
 
@@ -1447,8 +1465,11 @@ namespace Arm7
             }
             else
             {
-                this.rbomnubtnRead.Enabled = true;
-                this.rbomnubtnRead.ForeColor = Color.DarkBlue;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.rbomnubtnRead.Enabled = true;
+                    this.rbomnubtnRead.ForeColor = Color.DarkBlue;
+                });
                 backgroundWorker2.CancelAsync();
                 if (is_read)
                 {
@@ -1478,17 +1499,20 @@ namespace Arm7
             }
             LoadingForm.log.Info("MianForm Read收到信息," + j + ":" + reply);
             backgroundWorker2.CancelAsync();
-            this.rbomnubtnRead.Enabled = true;
-            this.rbomnubtnRead.ForeColor = Color.DarkBlue;
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.rbomnubtnRead.Enabled = true;
+                this.rbomnubtnRead.ForeColor = Color.DarkBlue;
+            });
             if (is_ok)
             {
                 // The stored text must keep the "TYPE,KEY=value;" layout, because ConfigFormat
                 // parses it.
                 LoadingForm.ConfigInformation = reply.Replace("\r", "").Replace(" ok!", "");
-                initContorlValue(false);
+                this.Invoke((MethodInvoker)delegate { initContorlValue(false); });
                 if (is_read)
                 {
-                    this.progressBar1.PerformStep();
+                    this.Invoke((MethodInvoker)delegate { this.progressBar1.PerformStep(); });
                     MessageBox.Show(loadHelp.ini.ReadValue("MainForm", "openSuccess"), loadHelp.ini.ReadValue("PublicText", "promptText"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else

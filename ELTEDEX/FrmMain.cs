@@ -2680,12 +2680,12 @@ namespace ELTEDEX
         #region 加载界面图片
         public void GetImage()
         {
-            // Only "Chinese" loads images. For any other language every Cur image stays null, and
-            // MainBitmapRegion and SetImage then receive null.
+            // The images shipped are the Chinese ones; every other language uses them too.
             string nowLan = _myCommon.CurrentLan;
             switch (nowLan)
             {
                 case "Chinese":
+                default:
                     CurMainImg = Properties.Resources.MainImg;
                     CurNoFindUSB = Properties.Resources.NoFindUSB;
                     CurCommandbtn = Properties.Resources.CommandBtn;

@@ -77,10 +77,30 @@ namespace Tests.Arm7
         }
 
         [Fact]
+        public void ReplyWithoutSecondCornerModeOrIdStillFillsTheLaterFields()
+        {
+            StartTracker();
+            tracker.Answer("FACID,123456,GEOFENCE,1=113.5e/22.8n;GPRS,ADDR=127.0.0.1,PORT=8500,MODE=0;MODE;Save;");
+            MainForm main = Login("123456");
+            Assert.Equal("113.5", Text(main, "txtGEOFENCELTLgt"));
+            Assert.Equal("", Text(main, "txtGEOFENCETTLgt"));
+            Assert.Equal("", Text(main, "txtGPSID"));
+            Assert.Equal("8500", Text(main, "txtPort"));
+            Assert.Equal(0, OnUi(() => main.cmbMODESet.SelectedIndex));
+            Assert.Equal("+8", Text(main, "cmbTIMEZONESet"));
+            Assert.Equal("1.0.7", OnUi(() => main.lblVersion.Text));
+        }
+
+        [Fact]
         public void SaveSendsEveryTabAndTheTrackerKeepsTheNewValues()
         {
             StartTracker();
             MainForm main = Login("123456");
+            // Save and Read wait on worker threads: what they change on the form must change on its own.
+            bool offThread = false;
+            EventHandler check = (s, e) => offThread |= main.InvokeRequired;
+            Field<Control>(main, "rbomnubtnOK").ForeColorChanged += check;
+            Field<Control>(main, "txtOVL").TextChanged += check;
             OnUi(() =>
             {
                 Field<Control>(main, "txtOVL").Text = "90";
@@ -97,9 +117,12 @@ namespace Tests.Arm7
             Assert.Equal("TIME ZONE,V=+9.5", tracker.Record("TIME ZONE"));
             Assert.Equal("654321", tracker.Password);
 
-            // The next command goes with the new password.
+            // The next command goes with the new password, and shows the tracker's values again.
+            OnUi(() => Field<Control>(main, "txtOVL").Text = "91");
             OnUi(() => Click(main, "rbomnubtnRead_Click"));
             Assert.Equal("The settings were read.", WaitForMessage());
+            Assert.Equal("90", Text(main, "txtOVL"));
+            Assert.False(offThread);
         }
 
         [Fact]

@@ -128,6 +128,20 @@ namespace Tests.ELTEDEX
         }
 
         [Fact]
+        public void StartInAnotherLanguageUsesTheShippedImages()
+        {
+            Close(main);
+            string english = main.m_sLanFolderDir + "\\English.txt";     // an English list on an English system
+            File.Copy(main.m_sLanFolderDir + "\\Chinese.txt", english, true);
+            var culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            try { Start(); }
+            finally { File.Delete(english); Thread.CurrentThread.CurrentUICulture = culture; }
+            Assert.Equal("English", Field<global::ELTEDEX.Common>(main, "_myCommon").CurrentLan);
+            Assert.NotNull(main.BackgroundImage);
+        }
+
+        [Fact]
         public void ShowMessageShowsTheHiddenWindow()
         {
             typeof(FrmMain).GetMethod("HideMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);   // the minimise button
